@@ -1,5 +1,4 @@
 using VideoOS.Platform;
-using VideoOS.Platform.Data;
 using VideoOS.Platform.Messaging;
 
 /// <summary>

@@ -58,7 +58,7 @@ namespace LANSAVEX
             LANSAVEX_GUI_GroupBox_ConfigurationParameters.Text = rm.GetString("LANSAVEX_GUI_GroupBox_ConfigurationParameters.Text");
             LANSAVEX_GUI_Button_Exit.Text = rm.GetString("LANSAVEX_GUI_Button_Exit.Text");
 
-            ColumnArgument.HeaderText = rm.GetString("LANSAVEX_GUI_Button_Exit.Text");
+            ColumnArgument.HeaderText = rm.GetString("ColumnArgument.Text");
             ColumnDescription.HeaderText = rm.GetString("ColumnDescription.Text");
             ColumnValue.HeaderText = rm.GetString("ColumnValue.Text");
         }

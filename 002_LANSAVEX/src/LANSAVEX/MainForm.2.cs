@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using VideoOS.Platform;
 using VideoOS.Platform.Client;
 using VideoOS.Platform.Messaging;
-using VideoOS.Platform.Proxy.AlarmClient;
-using S4S.GenCodes;
 
 
 namespace LANSAVEX

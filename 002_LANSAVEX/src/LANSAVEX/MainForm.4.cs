@@ -8,11 +8,7 @@ using System.Windows.Forms;
 using VideoOS.Platform;
 using VideoOS.Platform.Client;
 using VideoOS.Platform.SDK;
-using VideoOS.Platform.SDK.Environment;
-using VideoOS.Platform.SDK.Export;
-using VideoOS.Platform.SDK.Proxy.Alarm;
 using VideoOS.Platform.SDK.UI;
-using VideoOS.Platform.SDK.UI.LoginForm;
 
 using LANSAVEX.Properties;
 using RenbeTro;

@@ -13,7 +13,6 @@ using System.Diagnostics;       // Used for reset process.
 
 using VideoOS.Platform;
 using VideoOS.Platform.Client;
-using VideoOS.Platform.Data;
 using VideoOS.Platform.UI;
 
 using VideoOS.Platform.Messaging;
@@ -85,7 +84,6 @@ namespace LANSAVEX
 
         public Boolean isLIVEmode = true;
         // LICENSE
-        private enum LicenseState { none, DEMOversionRunning, Licensed};
         private LicenseState LANSAVEX_LicenseState = LicenseState.none;
         private int DEMOtime = 30;
 

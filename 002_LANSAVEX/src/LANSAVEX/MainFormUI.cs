@@ -10,7 +10,6 @@ using VideoOS.Platform;
 using VideoOS.Platform.Login;
 using VideoOS.Platform.SDK.UI.LoginDialog;
 using VideoOS.Platform.SDK;
-using VideoOS.Platform.SDK.Platform;
 using VideoOS.Platform.UI;
 
 

@@ -4,29 +4,16 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using VideoOS.Platform;
-using VideoOS.Platform.Admin;
 using VideoOS.Platform.Client;
 using VideoOS.Platform.UI;
-using VideoOS.Platform.Util;
 using System.Net.Sockets;
-using Milestone.XProtect.Metadata;
-using VideoOS.Platform.Live;
 using System.Drawing.Imaging;
 
 using Drawing = System.Drawing;
-using H264Decoder;
-using VideoOS.Platform.Alarm;
-using VideoOS.Platform.ConfigurationItems;
-using VideoOS.Platform.ImageViewer;
-using UserControlCameraPTZ;
-using TimeLapseRunner;
 using VideoOS.Platform.SDK;
 
 using System.Data.SqlClient;
-using VideoOS.Platform.SDK.Proxy.Analytics._20191010;
 using VideoOS.Platform.Messaging;
-using VideoOS.ServerAPI;
-using VideoOS.Platform.Data;
 
 namespace LANSAVEX
 {
@@ -166,8 +153,7 @@ namespace LANSAVEX
         /// <summary>
         /// Attaches the camera's related microphone to the given audio control and panel. The
         /// control starts muted and becomes the selected audio control. Every non-microphone
-        /// related item, and the case where the control has no microphone yet, disables the audio
-        /// button. The last item in the list therefore decides the final button state. The return
+        /// related item disables the audio button. The last item in the list therefore decides the final button state. The return
         /// value is always null.
         /// </summary>
         private Item LANSAVEX_getMicrophone(Item Camera, AudioPlayerControl _audioPlayerControl, Panel LANSAVEX_GUI_Panel)
@@ -177,8 +163,7 @@ namespace LANSAVEX
             {
                 foreach (Item item in relatedItems)
                 {
-                    // Acts only when the control already carries a MicrophoneFQID.
-                    if (item.FQID.Kind == Kind.Microphone && _audioPlayerControl.MicrophoneFQID != null)
+                    if (item.FQID.Kind == Kind.Microphone)
                     {
                         // A connected control is disconnected first so it can be pointed at the
                         // new microphone and reconnected.

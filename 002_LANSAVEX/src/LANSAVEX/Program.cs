@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using VideoOS.Platform;
 using VideoOS.Platform.Client;
 using VideoOS.Platform.SDK;
-using VideoOS.Platform.SDK.Environment;
 using VideoOS.Platform.SDK.UI;
-using VideoOS.Platform.SDK.UI.LoginForm;
 
 namespace LANSAVEX
 {

@@ -466,6 +466,10 @@ namespace LANSAVEX
             int m_countFieldReaded = 0;
             string strElement = "";
 
+            // A second scan of the same run reads the file again into emptied lists
+            listObjectsCamera.Clear(); listObjectsInput.Clear(); listObjectsMicrophone.Clear(); listObjectsOutput.Clear();
+            listObjectsScreen.Clear(); listObjectsServer.Clear(); listObjectsSpeaker.Clear(); listObjectsUnknown.Clear();
+
             try
             {
                 while (reader.Read())

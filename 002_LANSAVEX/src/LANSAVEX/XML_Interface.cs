@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.IO;
 
-namespace LANSAVEX
+namespace LANSAVEX.Legacy
 {
     public class XML_Interface
     {

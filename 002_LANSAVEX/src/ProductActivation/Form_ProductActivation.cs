@@ -275,11 +275,11 @@ namespace ProductActivation
                 try
                 {
                     string strIsActivated = System.IO.File.ReadAllText(openFileDialog_S4SLicense.FileName);
-                    int _DLLversion = S4SGenCodeInfo_DLL.GetVersionDll();
+                    string _DLLversion = BRADATOGenCodeInfo_DLL.GetVersionDll();
 
                    
                     // Check GUID
-                    string _StringGUID = S4SGenCodeInfo_DLL.GetGUID(strIsActivated);
+                    string _StringGUID = BRADATOGenCodeInfo_DLL.GetGUID(strIsActivated);
                     
                     // The GUID in the licence file must be non-empty and equal to the OPC_GUID
                     // given to the constructor. On any mismatch nothing is written to the
@@ -345,9 +345,9 @@ namespace ProductActivation
                             // The limits are read back through the DLL after the values are
                             // written. Success therefore depends on what the DLL finds for this
                             // GUID, not on the file alone.
-                            _ucNumMaxCameraRetrieve = S4SGenCodeInfo_DLL.GetNumberCamera(OPC_GUID);
+                            _ucNumMaxCameraRetrieve = BRADATOGenCodeInfo_DLL.GetNumberCamera(OPC_GUID);
 
-                            _ucNumGateway = S4SGenCodeInfo_DLL.GetNumberGateway(OPC_GUID);
+                            _ucNumGateway = BRADATOGenCodeInfo_DLL.GetNumberGateway(OPC_GUID);
 
                             // Both limits must be above zero to count as activated. The dialog
                             // closes only on success, so after a failure the user can load another
@@ -446,9 +446,9 @@ namespace ProductActivation
         {
             try
             {
-                if(S4SGenCodeInfo_DLL.GetMACaddress())
+                if(BRADATOGenCodeInfo_DLL.GetMACaddress())
                 {
-                    textBox_UserCode.Text = S4SGenCodeInfo_DLL.GetVlaueKey();
+                    textBox_UserCode.Text = BRADATOGenCodeInfo_DLL.GetVlaueKey();
                 }
                 else
                 {

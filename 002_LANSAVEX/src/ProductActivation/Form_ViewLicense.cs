@@ -97,8 +97,8 @@ namespace ProductActivation
             {
                 // Only the camera count decides between the licensed and the demo text. The
                 // gateway count is stored but does not affect the display.
-                licenseMaxCamere = RenbeTro.S4SGenCodeInfo_DLL.GetNumberCamera(OPC_GUID);
-                licenseMaxGateway = RenbeTro.S4SGenCodeInfo_DLL.GetNumberGateway(OPC_GUID);
+                licenseMaxCamere = RenbeTro.BRADATOGenCodeInfo_DLL.GetNumberCamera(OPC_GUID);
+                licenseMaxGateway = RenbeTro.BRADATOGenCodeInfo_DLL.GetNumberGateway(OPC_GUID);
 
                 if (licenseMaxCamere > 0)
                 {
@@ -134,7 +134,7 @@ namespace ProductActivation
             try
             {
                 // Each call queries the DLL again and refreshes the cached field.
-                licenseMaxCamere = RenbeTro.S4SGenCodeInfo_DLL.GetNumberCamera(OPC_GUID);
+                licenseMaxCamere = RenbeTro.BRADATOGenCodeInfo_DLL.GetNumberCamera(OPC_GUID);
 
                 return licenseMaxCamere;
             }
@@ -155,7 +155,7 @@ namespace ProductActivation
         {
             try
             {
-                licenseMaxGateway = RenbeTro.S4SGenCodeInfo_DLL.GetNumberGateway(OPC_GUID);
+                licenseMaxGateway = RenbeTro.BRADATOGenCodeInfo_DLL.GetNumberGateway(OPC_GUID);
 
                 return licenseMaxGateway;
             }

@@ -1,6 +1,4 @@
 using VideoOS.Platform;
-using VideoOS.Platform.Data;
-using VideoOS.Platform.Export;
 using VideoOS.Platform.Messaging;
 
 namespace VideoOS.ExportClient

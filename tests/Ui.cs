@@ -1,0 +1,149 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LANSAVEX;
+using NUnit.Framework;
+
+/// <summary>Reaches the program's private members and answers the windows it opens modally.</summary>
+static class Ui
+{
+    const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    public static string Dir { get { return Application.StartupPath; } }
+
+    public static object Get(object o, string name)
+    {
+        for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, All);
+            if (f != null) return f.GetValue(o is Type ? null : o);
+            PropertyInfo p = t.GetProperty(name, All);
+            if (p != null) return p.GetValue(o is Type ? null : o, null);
+        }
+        throw new MissingMemberException(name);
+    }
+
+    public static T Get<T>(object o, string name) { return (T)Get(o, name); }
+
+    public static void Set(object o, string name, object value)
+    {
+        for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, All);
+            if (f != null) { f.SetValue(o is Type ? null : o, value); return; }
+        }
+        throw new MissingMemberException(name);
+    }
+
+    public static object Call(object o, string name, params object[] args)
+    {
+        MethodInfo m = o.GetType().GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+        try { return m.Invoke(o, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    /// <summary>Clicks a handler the way the designer wires it.</summary>
+    public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+
+    /// <summary>Runs open; the next window it opens is handed to onDialog, which must close it.</summary>
+    public static void Answer(Action open, Action<Form> onDialog)
+    {
+        Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+        Timer timer = new Timer { Interval = 50 };
+        bool seen = false;
+        timer.Tick += delegate
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && f.Visible);
+            if (dialog == null) return;
+            timer.Stop();
+            seen = true;
+            onDialog(dialog);
+        };
+        timer.Start();
+        open();
+        timer.Stop();
+        Assert.IsTrue(seen, "no window was opened");
+    }
+
+    /// <summary>The text of a message box.</summary>
+    public static string MessageText(Form box)
+    {
+        return box.GetType().GetFields(All).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(s => s != box.Text) ?? "";
+    }
+
+    public static void Press(Form dialog, string text)
+    {
+        Controls(dialog).OfType<Button>().First(b => b.Text == text).PerformClick();
+    }
+
+    public static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control child in Controls(c)) yield return child;
+        }
+    }
+
+    public static void Pump(int milliseconds)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+    }
+
+    /// <summary>Removes the files the program writes beside itself.</summary>
+    public static void Clean()
+    {
+        foreach (string file in new[] { "Configure.xml", "ListObject.xml", "Login.xml" })
+            File.Delete(Path.Combine(Dir, file));
+        if (Directory.Exists(Path.Combine(Dir, "LOG"))) Directory.Delete(Path.Combine(Dir, "LOG"), true);
+    }
+}
+
+/// <summary>The main window as the program starts it, against the stand-in server.</summary>
+static class Viewer
+{
+    public static MainForm Start(params string[] args)
+    {
+        Ui.Set(typeof(MainForm), "Connected", false);
+        MainForm form = new MainForm();
+        Ui.Call(form, "LANSAVEX_Manager_Command_Line", (object)new[] { "LANSAVEX-Milestone International.exe" }.Concat(args).ToArray());
+        form.Show();
+        Ui.Pump(100);
+        return form;
+    }
+
+    public static void Stop(MainForm form)
+    {
+        Ui.Set(form, "m_closeApplication", true);
+        form.Close();
+        form.Dispose();
+        VideoOS.Platform.SDK.Environment.Logout();
+        VideoOS.Platform.SDK.Environment.RemoveAllServers();
+        Ui.Set(typeof(MainForm), "Connected", false);
+    }
+
+    /// <summary>Logs in with the Basic account of the site file, as an alarm's arguments do.</summary>
+    public static void Connect(MainForm form)
+    {
+        Ui.Call(form, "LANSAVEX_Manager_Command_Line", (object)new[] { "-ip=localhost", "-user=admin", "-password=admin", "-type=2" });
+        Ui.Call(form, "LANSAVEX_Connect_Alarmed");
+        Ui.Call(form, "LANSAVEX_getNumberCameras");
+    }
+
+    public static string Status(MainForm form)
+    {
+        return Ui.Get<ToolStripStatusLabel>(form, "LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus").Text;
+    }
+
+    /// <summary>The name of the camera that view n shows, or null.</summary>
+    public static string CameraOf(MainForm form, int view)
+    {
+        var viewer = Ui.Get<VideoOS.Platform.Client.ImageViewerControl>(form, "_imageViewerControl" + view);
+        var item = viewer == null ? null : VideoOS.Platform.Configuration.Instance.GetItem(viewer.CameraFQID);
+        bool shown = viewer != null && Ui.Get<Panel>(form, "LANSAVEX_GUI_panel" + view).Controls.Contains(viewer);
+        return shown && item != null ? item.Name : null;
+    }
+}
