@@ -47,24 +47,45 @@ static class Ui
     /// <summary>Clicks a handler the way the designer wires it.</summary>
     public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
 
-    /// <summary>Runs open; the next window it opens is handed to onDialog, which must close it.</summary>
+    /// <summary>Runs open; each window it opens is handed to onDialog, which must close it.</summary>
     public static void Answer(Action open, Action<Form> onDialog)
     {
-        Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+        var handled = new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>());
+        int before = handled.Count;
         Timer timer = new Timer { Interval = 50 };
-        bool seen = false;
         timer.Tick += delegate
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && f.Visible);
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !handled.Contains(f) && f.Visible);
             if (dialog == null) return;
             timer.Stop();
-            seen = true;
+            handled.Add(dialog);
             onDialog(dialog);
+            timer.Start();
         };
         timer.Start();
-        open();
-        timer.Stop();
-        Assert.IsTrue(seen, "no window was opened");
+        try { open(); }
+        finally { timer.Dispose(); }
+        Assert.Greater(handled.Count, before, "no window was opened");
+    }
+
+    /// <summary>Runs open, closing each window it opens; gives their texts.</summary>
+    public static string[] Unanswered(Action open)
+    {
+        var texts = new System.Collections.Generic.List<string>();
+        Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && !(f is MainForm)).ToArray())
+            {
+                texts.Add(MessageText(f));
+                f.Close();
+            }
+        };
+        timer.Start();
+        try { open(); }
+        finally { timer.Dispose(); }
+        return texts.ToArray();
     }
 
     /// <summary>The text of a message box.</summary>
@@ -110,6 +131,7 @@ static class Viewer
         Ui.Set(typeof(MainForm), "Connected", false);
         MainForm form = new MainForm();
         Ui.Call(form, "LANSAVEX_Manager_Command_Line", (object)new[] { "LANSAVEX-Milestone International.exe" }.Concat(args).ToArray());
+        Assert.IsTrue(Ui.Get<bool>(form, "m_isListenerSocket"), "the socket port is taken");
         form.Show();
         Ui.Pump(100);
         return form;
@@ -122,6 +144,8 @@ static class Viewer
         form.Dispose();
         VideoOS.Platform.SDK.Environment.Logout();
         VideoOS.Platform.SDK.Environment.RemoveAllServers();
+        VideoOS.Platform.EnvironmentManager.Instance.Mode = VideoOS.Platform.Mode.ClientLive;
+        System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
         Ui.Set(typeof(MainForm), "Connected", false);
     }
 

@@ -360,8 +360,8 @@ namespace LANSAVEX
             if (LANSAVEX_LicenseState == LicenseState.none || LANSAVEX_LicenseState == LicenseState.Licensed)
             {
 
-                Text = _TitleForm + " <" + _TitleFormDEMO + ">";
                 if (Connected == false) return;
+                Text = _TitleForm + " <" + _TitleFormDEMO + ">";
                 LANSAVEX_LicenseState = LicenseState.DEMOversionRunning;
                 LANSAVEX_Panel_Loader.Visible = false;
                 label_VersionDEMO.Visible = false;

@@ -338,6 +338,7 @@ namespace LANSAVEX
             }
             catch (Exception)
             {
+                reader.Close();
                 saveXML();
                 loadXML();
 
@@ -521,6 +522,7 @@ namespace LANSAVEX
             }
             catch (Exception)
             {
+                reader.Close();
                 saveListObject();
                 loadListObject();
 
