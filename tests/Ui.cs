@@ -139,14 +139,19 @@ static class Viewer
 
     public static void Stop(MainForm form)
     {
+        foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+            other.Close();
         Ui.Set(form, "m_closeApplication", true);
         form.Close();
         form.Dispose();
+        foreach (string socket in new[] { "m_socketListener", "m_socketConnected" })
+            if (Ui.Get(form, socket) != null) Ui.Get<System.Net.Sockets.Socket>(form, socket).Close();
         VideoOS.Platform.SDK.Environment.Logout();
         VideoOS.Platform.SDK.Environment.RemoveAllServers();
         VideoOS.Platform.EnvironmentManager.Instance.Mode = VideoOS.Platform.Mode.ClientLive;
         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
         Ui.Set(typeof(MainForm), "Connected", false);
+        Ui.Pump(50);
     }
 
     /// <summary>Logs in with the Basic account of the site file, as an alarm's arguments do.</summary>
