@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using LANSAVEX;
 using NUnit.Framework;
@@ -15,14 +13,6 @@ public class AlarmTests
     [SetUp] public void SetUp() { Ui.Clean(); }
     [TearDown] public void TearDown() { if (form != null) Viewer.Stop(form); form = null; }
 
-    static void Send(string line)
-    {
-        using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
-        {
-            socket.Connect("127.0.0.1", 11735);
-            socket.Send(Encoding.ASCII.GetBytes(line));
-        }
-    }
 
     static void PumpUntil(Func<bool> done)
     {
@@ -77,7 +67,7 @@ public class AlarmTests
         form = Viewer.Start("-ip=localhost", "-type=2", "-user=admin", "-password=admin", "-camera=1");
         form.Hide();
 
-        Send("LANSAVEX.exe -ip=localhost -type=1 -user=root -password=root -mux=2 -camera=6,5");
+        Ui.Send("LANSAVEX.exe -ip=localhost -type=1 -user=root -password=root -mux=2 -camera=6,5");
         PumpUntil(() => Viewer.CameraOf(form, 2) == "Loading bay");
 
         Assert.AreEqual(new[] { "Office", "Loading bay" }, new[] { Viewer.CameraOf(form, 1), Viewer.CameraOf(form, 2) });

@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using LANSAVEX;
 using NUnit.Framework;
@@ -27,14 +25,6 @@ public class StartTests
         return search.StandardOutput.ReadToEnd();
     }
 
-    static void Send(string line)
-    {
-        using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
-        {
-            socket.Connect("127.0.0.1", 11735);
-            socket.Send(Encoding.ASCII.GetBytes(line));
-        }
-    }
 
     [SetUp] public void SetUp() { Ui.Clean(); }
 
@@ -47,7 +37,7 @@ public class StartTests
         try
         {
             StringAssert.Contains("Position: 40,50", Window());
-            Send("LANSAVEX.exe -k");
+            Ui.Send("LANSAVEX.exe -k");
             Assert.IsTrue(viewer.WaitForExit(15000), "still running");
         }
         finally { if (!viewer.HasExited) viewer.Kill(); }

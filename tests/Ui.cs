@@ -114,6 +114,16 @@ static class Ui
         while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
     }
 
+    /// <summary>Hands a command line to the running instance, as a second start does.</summary>
+    public static void Send(string line)
+    {
+        using (var socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp))
+        {
+            socket.Connect("127.0.0.1", 11735);
+            socket.Send(System.Text.Encoding.ASCII.GetBytes(line));
+        }
+    }
+
     /// <summary>Removes the files the program writes beside itself.</summary>
     public static void Clean()
     {

@@ -9,7 +9,7 @@ namespace VideoOS.Platform
 {
     public enum Mode { ClientLive, ClientPlayback }
 
-    public enum FolderType { No, SystemDefined, UserDefined }
+    public enum FolderType { No }
 
     /// <summary>A distinct GUID for each kind of item.</summary>
     public static class Kind
