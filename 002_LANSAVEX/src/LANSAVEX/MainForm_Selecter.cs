@@ -153,7 +153,8 @@ namespace LANSAVEX
         /// <summary>
         /// Attaches the camera's related microphone to the given audio control and panel. The
         /// control starts muted and becomes the selected audio control. Every non-microphone
-        /// related item disables the audio button. The last item in the list therefore decides the final button state. The return
+        /// related item disables the audio
+        /// button. The last item in the list therefore decides the final button state. The return
         /// value is always null.
         /// </summary>
         private Item LANSAVEX_getMicrophone(Item Camera, AudioPlayerControl _audioPlayerControl, Panel LANSAVEX_GUI_Panel)
