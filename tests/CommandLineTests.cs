@@ -17,12 +17,12 @@ public class CommandLineTests
     [Test]
     public void ArgumentsSetTheConnectionAndDisplayValues()
     {
-        string[] args = { "C:\\LANSAVEX.exe", "-IP=10.0.0.9", "-user=op", "-password=pw", "-type=1", "-mux=3", "-camera=4,2", "-exit=0",
+        string[] args = { "C:\\LANSAVEX.exe", "-IP=recorder.local", "-user=op", "-password=pw", "-type=1", "-mux=3", "-camera=4,2", "-exit=0",
                           "-quality=1", "-port=12001", "-position=3", "-saveposition", "-ds=20", "-log", "-hidemux", "-k" };
         Ui.Call(form, "LANSAVEX_Manager_Command_Line", (object)args);
 
         Assert.AreEqual(string.Join(" ", args), Ui.Get(Data, "commandLine"));
-        Assert.AreEqual("http://10.0.0.9/", Ui.Call(Data, "getUri").ToString());
+        Assert.AreEqual("http://recorder.local/", Ui.Call(Data, "getUri").ToString());
         Assert.AreEqual(new object[] { "op", "pw", 1, 3, 12001, false, false, true, true, true, true, true },
             new[] { "user", "password", "connectionType", "muxAlarmed", "portSocket", "showButtonExit", "isConnectedByUIMilestone",
                     "isAlarmed", "savePosition", "isLogFile", "isHideCommandButton", "isKill" }.Select(n => Ui.Get(Data, n)).ToArray());

@@ -7,8 +7,6 @@ namespace VideoOS.Platform.Messaging
 
     public class Message
     {
-        public Message(string messageId) : this(messageId, null) { }
-
         public Message(string messageId, object data)
         {
             MessageId = messageId;
@@ -16,7 +14,7 @@ namespace VideoOS.Platform.Messaging
         }
 
         public string MessageId { get; }
-        public object Data { get; set; }
+        public object Data { get; }
     }
 
     public class MessageIdFilter
