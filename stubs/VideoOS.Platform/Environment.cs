@@ -32,23 +32,15 @@ namespace VideoOS.Platform.SDK
             if (!servers.TryGetValue(uri, out credentials) || !string.Equals(uri.Host, address.Host, StringComparison.OrdinalIgnoreCase) || uri.Port != address.Port)
                 throw new ServerNotFoundMIPException(uri.Authority);
 
-            string type = "Windows", password = null;
-            NetworkCredential credential = credentials as NetworkCredential;
-            string user = System.Environment.UserName;
-            if (credentials is CredentialCache)
-            {
-                type = "Basic";
-                credential = credentials.GetCredential(uri, "Basic");
-            }
-            if (credential != null && credential != CredentialCache.DefaultNetworkCredentials)
-            {
-                user = credential.UserName;
-                password = credential.Password;
-            }
+            // The current Windows user is known to the system already: only the account's name is checked
+            bool current = credentials == CredentialCache.DefaultNetworkCredentials;
+            string type = credentials is CredentialCache ? "Basic" : "Windows";
+            NetworkCredential credential = credentials is CredentialCache ? credentials.GetCredential(uri, "Basic") : (NetworkCredential)credentials;
+            string user = current ? System.Environment.UserName : credential == null ? null : credential.UserName;
             bool valid = false;
             foreach (XmlElement account in site.GetElementsByTagName("Account"))
                 valid |= account.GetAttribute("type") == type && account.GetAttribute("name") == user
-                         && (password == null || account.GetAttribute("password") == password);
+                         && (current || account.GetAttribute("password") == credential.Password);
             if (!valid)
                 throw new InvalidCredentialsMIPException(user);
 
