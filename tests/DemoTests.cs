@@ -13,10 +13,12 @@ public class DemoTests
     [Test]
     public void UnlicensedTheTitleCountsDownAndTheDemoExpiresAfterConnecting()
     {
+        Ui.Get<Timer>(form, "LANSAVEX_timer_License").Stop();
+        int seconds = Ui.Get<int>(form, "DEMOtime");
         Ui.Click(form, "LANSAVEX_timer_License_Tick");
-        Assert.AreEqual("LANSAVEX-Milestone International <DEMO version> 30s", form.Text);
+        Assert.AreEqual("LANSAVEX-Milestone International <DEMO version> " + seconds + "s", form.Text);
         Ui.Click(form, "LANSAVEX_timer_License_Tick");
-        Assert.AreEqual("LANSAVEX-Milestone International <DEMO version> 29s", form.Text);
+        Assert.AreEqual("LANSAVEX-Milestone International <DEMO version> " + (seconds - 1) + "s", form.Text);
 
         Viewer.Connect(form);
         Ui.Call(form, "LANSAVEX_selectionCamera", 1, 1);

@@ -62,6 +62,7 @@ public class FormTests
                 Ui.Click(panel, "button" + button + "_Click");
                 times[button] = Shown(panel);
             }
+            times["Now"] = DateTime.Now;
             Ui.Click(panel, "buttonForward_Click");
             Ui.Pump(2500);
             times["Forward"] = Shown(panel);
@@ -76,7 +77,7 @@ public class FormTests
         Assert.AreEqual(alarm.AddSeconds(61), times["NextSequence"]);
         Assert.AreEqual(alarm.AddSeconds(60), times["PreviousFrame"]);
         Assert.AreEqual(alarm, times["PrevSequence"]);
-        Assert.AreEqual(DateTime.Now.ToString("HH:mm"), times["End"].ToString("HH:mm"));
+        Assert.Less(Math.Abs((times["Now"] - times["End"]).TotalSeconds), 2);
         Assert.Greater(times["Forward"], times["End"]);
         Assert.Less(times["Reverse"], times["Forward"]);
         Assert.AreEqual(Mode.ClientLive, EnvironmentManager.Instance.Mode);
@@ -108,7 +109,7 @@ public class FormTests
 
         Assert.AreEqual(Mode.ClientPlayback, EnvironmentManager.Instance.Mode);
         Assert.AreEqual(activation.AddSeconds(-120), panel._TimeAlarmed);
-        Assert.AreEqual(activation.AddSeconds(-120).ToString("HH:mm"), Shown(panel).ToString("HH:mm"));
+        Assert.Less(Math.Abs((activation.AddSeconds(-120) - Shown(panel)).TotalSeconds), 5);
         Assert.AreEqual("Parking", Viewer.CameraOf(form, 1));
     }
 
