@@ -106,11 +106,12 @@ namespace LANSAVEX
         private void LANSAVEX_MUX_Alarmed_select()
         {
             int mux = lansavex_DataConnection.muxAlarmed;
+            int[] map = LANSAVEX_MUX_map(mux);
             lansavex_ConfigurationEX.isMUXSelectedAlarmed = true;
             if (mux == 1)
                 lansavex_ConfigurationEX.map1 = lansavex_DataConnection.camerasAlarmed[0];
             else
-                Array.Copy(lansavex_DataConnection.camerasAlarmed, LANSAVEX_MUX_map(mux), LANSAVEX_MUX_map(mux).Length);
+                Array.Copy(lansavex_DataConnection.camerasAlarmed, map, map.Length);
             LANSAVEX_MUX_select(mux);
         }
 
