@@ -44,13 +44,17 @@ public class StartTests
     }
 
     [Test]
-    public void KAtStartEndsTheRunningInstance()
+    public void ASecondStartEndsAndKAtStartEndsTheRunningInstance()
     {
         Process first = Viewer_("");
         Process second = null;
         try
         {
             Window();
+            File.WriteAllText(Path.Combine(Ui.Dir, "Login.xml"), "<Login address=\"http://localhost\" authentication=\"2\" user=\"admin\" password=\"admin\" />");
+            second = Viewer_("-mux=1 -camera=2");
+            Assert.IsTrue(second.WaitForExit(15000), "a second start without credentials is still running");
+            Assert.AreEqual(0, second.ExitCode);
             second = Viewer_("-k");
             Assert.IsTrue(first.WaitForExit(15000), "the running instance is still there");
             Assert.IsTrue(second.WaitForExit(15000));

@@ -180,7 +180,8 @@ namespace LANSAVEX
 
         private void MainForm_Shown(object sender, EventArgs e)
         {
-            if (lansavex_DataConnection.isAlarmed)
+            // Under Mono a form closed in Load is still shown: a second instance does not connect
+            if (m_isListenerSocket && lansavex_DataConnection.isAlarmed)
                 LANSAVEX_Connect_Alarm();
         }
 
