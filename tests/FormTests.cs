@@ -43,11 +43,19 @@ public class FormTests
         return DateTime.Parse(panel.textBoxAsked.Text.Replace("  ", " "));
     }
 
+    /// <summary>Which views are visible, and whether view 1 fills the video area.</summary>
+    string Views()
+    {
+        var area = Ui.Get<GroupBox>(form, "LANSAVEX_GUI_groupBoxVideoLive").DisplayRectangle;
+        return string.Concat(Enumerable.Range(1, 16).Select(v => Ui.Get<Panel>(form, "LANSAVEX_GUI_panel" + v).Visible ? "1" : "0"))
+            + (Ui.Get<Panel>(form, "LANSAVEX_GUI_panel1").Bounds == area ? " full" : "");
+    }
+
     [Test]
     public void PlaybackOpensAtTheAlarmTimeAndEachButtonMovesTheShownTime()
     {
         Viewer.Connect(form);
-        Ui.Call(form, "LANSAVEX_selectionCamera", 1, 1);
+        Ui.Click(form, "LANSAVEX_GUI_Button_MUX2_Click");
         DateTime alarm = Ui.Get<DateTime>(Ui.Get(form, "lansavex_DataConnection"), "timePrevious");
         alarm = alarm.AddTicks(-(alarm.Ticks % TimeSpan.TicksPerSecond));
         var times = new System.Collections.Generic.Dictionary<string, DateTime>();
@@ -57,6 +65,7 @@ public class FormTests
             Form_PlayBack panel = (Form_PlayBack)window;
             Assert.AreEqual(alarm.ToString("yyyy-MM-dd HH:mm:ss"), panel.textBox_AlarmedTime.Text);
             Assert.AreEqual(Mode.ClientPlayback, EnvironmentManager.Instance.Mode);
+            Assert.AreEqual("1000000000000000 full", Views());
             foreach (string button in new[] { "Stop", "Start", "NextFrame", "NextSequence", "PreviousFrame", "PrevSequence", "End" })
             {
                 Ui.Click(panel, "button" + button + "_Click");
@@ -82,6 +91,8 @@ public class FormTests
         Assert.Less(times["Reverse"], times["Forward"]);
         Assert.AreEqual(Mode.ClientLive, EnvironmentManager.Instance.Mode);
         Assert.IsTrue(form.isLIVEmode);
+        Assert.AreEqual("1111000000000000", Views());
+        Assert.AreEqual(new[] { "Entrance", "Parking", "Lobby", "Warehouse" }, Enumerable.Range(1, 4).Select(v => Viewer.CameraOf(form, v)).ToArray());
     }
 
     [Test]
@@ -103,7 +114,7 @@ public class FormTests
     public void DsStartsTheAlarmInPlaybackBeforeTheActivation()
     {
         Viewer.Stop(form);
-        form = Viewer.Start("-ip=localhost", "-type=2", "-user=admin", "-password=admin", "-camera=2", "-ds=120");
+        form = Viewer.Start("-ip=localhost", "-type=2", "-user=admin", "-password=admin", "-mux=2", "-camera=2,3", "-ds=120");
         Form_PlayBack panel = Ui.Get<Form_PlayBack>(form, "form_PlayBack");
         DateTime activation = Ui.Get<DateTime>(Ui.Get(form, "lansavex_DataConnection"), "timeActivation");
 
@@ -111,6 +122,7 @@ public class FormTests
         Assert.AreEqual(activation.AddSeconds(-120), panel._TimeAlarmed);
         Assert.Less(Math.Abs((activation.AddSeconds(-120) - Shown(panel)).TotalSeconds), 5);
         Assert.AreEqual("Parking", Viewer.CameraOf(form, 1));
+        Assert.AreEqual("1000000000000000 full", Views());
     }
 
     [Test]

@@ -141,6 +141,7 @@ namespace LANSAVEX
 
             // The dialog is still shown if PlayBackMode swallowed an exception.
             form_PlayBack.ShowDialog();
+            LANSAVEX_GUI_LayoutViews();
         }
         #region Change to PlayBack Mode
 
@@ -179,6 +180,7 @@ namespace LANSAVEX
                     LANSAVEX_GUI_panel14.Visible = false;
                     LANSAVEX_GUI_panel15.Visible = false;
                     LANSAVEX_GUI_panel16.Visible = false;
+                    LANSAVEX_GUI_LayoutViews();
                     
                     // The time is written as year-month-day hour:minute:second with zero padding,
                     // so year 7 becomes 0007 and minute 5 becomes 05.
