@@ -162,24 +162,8 @@ namespace LANSAVEX
 
                     LANSAVEX_Panel_Loader.Visible = false;
 
-                    // Only the first panel stays visible, because playback is shown in a single
-                    // view.
-                    LANSAVEX_GUI_panel1.Visible = true;
-                    LANSAVEX_GUI_panel2.Visible = false;
-                    LANSAVEX_GUI_panel3.Visible = false;
-                    LANSAVEX_GUI_panel4.Visible = false;
-                    LANSAVEX_GUI_panel5.Visible = false;
-                    LANSAVEX_GUI_panel6.Visible = false;
-                    LANSAVEX_GUI_panel7.Visible = false;
-                    LANSAVEX_GUI_panel8.Visible = false;
-                    LANSAVEX_GUI_panel9.Visible = false;
-                    LANSAVEX_GUI_panel10.Visible = false;
-                    LANSAVEX_GUI_panel11.Visible = false;
-                    LANSAVEX_GUI_panel12.Visible = false;
-                    LANSAVEX_GUI_panel13.Visible = false;
-                    LANSAVEX_GUI_panel14.Visible = false;
-                    LANSAVEX_GUI_panel15.Visible = false;
-                    LANSAVEX_GUI_panel16.Visible = false;
+                    // Only the first panel stays visible, filling the video area, because playback
+                    // is shown in a single view.
                     LANSAVEX_GUI_LayoutViews();
                     
                     // The time is written as year-month-day hour:minute:second with zero padding,
