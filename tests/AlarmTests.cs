@@ -24,7 +24,7 @@ public class AlarmTests
     {
         form = Viewer.Start("-ip=localhost", "-type=2", "-user=admin", "-password=admin", "-mux=2", "-camera=3,1");
 
-        Assert.AreEqual(new[] { "Lobby", "Entrance", null, null }, Enumerable.Range(1, 4).Select(v => Viewer.CameraOf(form, v)).ToArray());
+        Assert.AreEqual(new[] { "Lobby", "Entrance", null, null }, Viewer.Cameras(form, 4));
         Assert.IsTrue(Ui.Get<Panel>(form, "LANSAVEX_GUI_panel4").Visible);
         Assert.IsFalse(Ui.Get<Panel>(form, "LANSAVEX_GUI_panel5").Visible);
         Assert.IsTrue(Ui.Get<Button>(form, "LANSAVEX_GUI_Button_Alarmed").Enabled);

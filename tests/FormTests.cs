@@ -92,7 +92,7 @@ public class FormTests
         Assert.AreEqual(Mode.ClientLive, EnvironmentManager.Instance.Mode);
         Assert.IsTrue(form.isLIVEmode);
         Assert.AreEqual("1111000000000000", Views());
-        Assert.AreEqual(new[] { "Entrance", "Parking", "Lobby", "Warehouse" }, Enumerable.Range(1, 4).Select(v => Viewer.CameraOf(form, v)).ToArray());
+        Assert.AreEqual(new[] { "Entrance", "Parking", "Lobby", "Warehouse" }, Viewer.Cameras(form, 4));
     }
 
     [Test]

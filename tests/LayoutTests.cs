@@ -13,7 +13,6 @@ public class LayoutTests
     [SetUp] public void SetUp() { Ui.Clean(); form = Viewer.Start(); Viewer.Connect(form); }
     [TearDown] public void TearDown() { Viewer.Stop(form); }
 
-    string[] Cameras(int views) { return Enumerable.Range(1, views).Select(v => Viewer.CameraOf(form, v)).ToArray(); }
     int Image(string button) { return Ui.Get<Button>(form, "LANSAVEX_GUI_Button_" + button).ImageIndex; }
     bool Shown(int view) { return Ui.Get<Panel>(form, "LANSAVEX_GUI_panel" + view).Visible; }
 
@@ -21,7 +20,7 @@ public class LayoutTests
     public void MuxButtonsShowTheirViewsWithTheMappedCamerasAndMarkTheSelectedView()
     {
         Ui.Click(form, "LANSAVEX_GUI_Button_MUX2_Click");
-        Assert.AreEqual(new[] { "Entrance", "Parking", "Lobby", "Warehouse" }, Cameras(4));
+        Assert.AreEqual(new[] { "Entrance", "Parking", "Lobby", "Warehouse" }, Viewer.Cameras(form, 4));
         Assert.IsTrue(Shown(4));
         Assert.IsFalse(Shown(5));
         Assert.AreEqual(new[] { 0, (int)LANSAVEX_enum_ListImageMUX.I_M211, 2, 3, (int)LANSAVEX_enum_ListImageAlarmed.I_AX },
@@ -32,7 +31,7 @@ public class LayoutTests
 
         Ui.Click(form, "LANSAVEX_GUI_Button_MUX4_Click");
         Assert.IsTrue(Shown(16));
-        Assert.AreEqual(new[] { "Lobby", "Warehouse", "Loading bay", "Office", null }, Cameras(7).Skip(2).ToArray());
+        Assert.AreEqual(new[] { "Lobby", "Warehouse", "Loading bay", "Office", null }, Viewer.Cameras(form, 7).Skip(2).ToArray());
         Assert.AreEqual((int)LANSAVEX_enum_ListImageMUX.I_M413, Image("MUX4"));
         Assert.AreEqual(1, Image("MUX2"));
 
@@ -48,7 +47,7 @@ public class LayoutTests
         Ui.Click(form, "LANSAVEX_GUI_Button_MUX1_Click");
         Ui.Click(form, "LANSAVEX_GUI_Button_Alarmed_Click");
 
-        Assert.AreEqual(new[] { "Loading bay", "Office", null, null }, Cameras(4));
+        Assert.AreEqual(new[] { "Loading bay", "Office", null, null }, Viewer.Cameras(form, 4));
         Assert.IsTrue(Shown(4));
         Assert.AreEqual(new[] { 0, 1, 2, 3, (int)LANSAVEX_enum_ListImageAlarmed.I_AXselected },
             new[] { "MUX1", "MUX2", "MUX3", "MUX4", "Alarmed" }.Select(Image).ToArray());
@@ -67,7 +66,7 @@ public class LayoutTests
                 .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(office, MouseButtons.Left, 2, 0, 0) });
         });
 
-        Assert.AreEqual(new[] { "Entrance", "Office", "Lobby", "Warehouse" }, Cameras(4));
+        Assert.AreEqual(new[] { "Entrance", "Office", "Lobby", "Warehouse" }, Viewer.Cameras(form, 4));
     }
 
     [Test]

@@ -185,4 +185,7 @@ static class Viewer
         bool shown = viewer != null && Ui.Get<Panel>(form, "LANSAVEX_GUI_panel" + view).Controls.Contains(viewer);
         return shown && item != null ? item.Name : null;
     }
+
+    /// <summary>The names of the cameras that views 1 to n show.</summary>
+    public static string[] Cameras(MainForm form, int views) { return Enumerable.Range(1, views).Select(v => CameraOf(form, v)).ToArray(); }
 }
