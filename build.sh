@@ -15,6 +15,8 @@ if [ "${1:-}" = test ]; then
   cp /usr/lib/nunit/nunit-console.exe /usr/lib/nunit/nunit-console.exe.config tests/bin/
   cd tests/bin
   status=0
+  # A run that ends the runner before it writes its result must not pass on an old one.
+  rm -f TestResult.xml
   MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono nunit-console.exe -nologo LANSAVEX.Tests.dll || status=$?
   total=$(grep -o 'total="[0-9]*"' TestResult.xml | grep -o '[0-9]*')
   failed=$(( $(grep -o ' errors="[0-9]*"' TestResult.xml | grep -o '[0-9]*') + $(grep -o ' failures="[0-9]*"' TestResult.xml | grep -o '[0-9]*') ))

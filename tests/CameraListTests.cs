@@ -23,8 +23,10 @@ public class CameraListTests
     [Test]
     public void EveryCameraGetsAStableIdAndAnAddedCameraTheNextOne()
     {
+        File.WriteAllText(Path.Combine(Ui.Dir, "ListObject.xml"), "<OBJECT_LIST><CAMERA ID=\"1\" Description=\"Entrance\" ObjectType=\"Camera\" " +
+            "ObjectID=\"13b10ad0-10b8-4e28-beae-2555fec4f9b5\" RecordingServer=\"Recording Server A\" IndexSDKList=\"0\" /><CAMERA ID=");
         form = Viewer.Start();
-        Viewer.Connect(form);
+        Assert.IsEmpty(Ui.Unanswered(() => Viewer.Connect(form)), "a broken list is written anew");
         Assert.AreEqual(new[] { "1 Entrance 0", "2 Parking 1", "3 Lobby 2", "4 Warehouse 3", "5 Loading bay 4", "6 Office 5" }, Cameras());
 
         string site = Path.Combine(Ui.Dir, "Site.xml");

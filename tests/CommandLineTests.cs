@@ -64,6 +64,7 @@ public class CommandLineTests
         Assert.AreEqual("Execution Alarmed", arguments.LANSAVEX_GUI_TextBox_TypeExecution.Text);
         Assert.AreEqual(new[] { true, false }, pictures);
         DataGridViewRow[] rows = arguments.LANSAVEX_GUI_DataGridView_ConfigurationParameters.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        Assert.AreEqual("Argument", arguments.LANSAVEX_GUI_DataGridView_ConfigurationParameters.Columns[0].HeaderText);
         Assert.AreEqual(19, rows.Length);
         DataGridViewRow fps = rows.Single(r => (string)r.Cells[0].Value == "-fps");
         Assert.AreEqual(new object[] { 12, "Frame Per Second." }, new[] { fps.Cells[1].Value, fps.Cells[2].Value });

@@ -67,6 +67,7 @@ public class LayoutTests
         });
 
         Assert.AreEqual(new[] { "Entrance", "Office", "Lobby", "Warehouse" }, Viewer.Cameras(form, 4));
+        Assert.AreSame(Ui.Get(form, "_audioPlayerControl2"), Ui.Get(form, "_audioSelected"), "the audio button acts on the changed view");
     }
 
     [Test]

@@ -1,6 +1,8 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LANSAVEX;
+using VideoOS.Platform;
 using NUnit.Framework;
 
 [TestFixture]
@@ -30,6 +32,20 @@ public class LoginTests
 
         Assert.AreEqual("Connected", Viewer.Status(form));
         Assert.AreEqual("6", Ui.Get<ToolStripStatusLabel>(form, "LANSAVEX_GUI_toolStripStatusLabel_CamerasConnected").Text);
+        Assert.AreEqual("Entrance", Viewer.CameraOf(form, 1));
+    }
+
+    [Test]
+    public void CamerasTheServerReportsLateAreWaitedForBeforeViewOneIsShown()
+    {
+        Viewer.Connect(form);
+        PropertyInfo site = typeof(VideoOS.Platform.SDK.Environment).GetProperty("SiteItem", BindingFlags.NonPublic | BindingFlags.Static);
+        Item full = (Item)site.GetValue(null, null);
+        site.SetValue(null, new Item { Name = full.Name, FQID = full.FQID }, null);
+        Ui.Set(Ui.Get(form, "lansavex_ConfigurationEX"), "numberCamerasConnected", 0);
+
+        using (new System.Threading.Timer(_ => site.SetValue(null, full, null), null, 2500, System.Threading.Timeout.Infinite))
+            Assert.IsEmpty(Ui.Unanswered(() => Ui.Call(form, "LANSAVEX_selectionCamera", 1, 1)));
         Assert.AreEqual("Entrance", Viewer.CameraOf(form, 1));
     }
 

@@ -40,6 +40,10 @@ public class WindowFormTests
             audio._volumeTrackBar.Value = 0;
             Ui.Call(audio, "_volumeTrackBar_Scroll", null, null);
             Assert.AreEqual(new object[] { true, true }, new object[] { player.Mute, audio.GUI_CheckBox_Mute.Checked });
+
+            audio._volumeTrackBar.Value = 3;
+            Ui.Call(audio, "_volumeTrackBar_Scroll", null, null);
+            Assert.AreEqual(new object[] { false, 0.3, 3, false }, new object[] { player.Mute, player.Volume, audio._volumeTrackBar.Value, audio.GUI_CheckBox_Mute.Checked });
         }
     }
 }

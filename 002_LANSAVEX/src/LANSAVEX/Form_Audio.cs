@@ -49,8 +49,8 @@ namespace LANSAVEX
         // Mute Checkbox 
         private void _muteCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-             // Mute and volume are kept in step. Muted means volume 0 and trackbar 0; unmuting
-             // restores full volume (1.0, trackbar 10), not the previous level.
+             // Mute and volume are kept in step. Muted means volume 0 and trackbar 0; unmuting at
+             // volume 0 restores full volume (1.0, trackbar 10), a level set on the trackbar stays.
              audioSelected.Mute = GUI_CheckBox_Mute.Checked;
 
             if (audioSelected.Mute)
@@ -60,7 +60,7 @@ namespace LANSAVEX
                 // trackbar handler.
                 _volumeTrackBar.Value = 0;
             }
-            else
+            else if (audioSelected.Volume == 0)
             {
                 audioSelected.Volume = 1;
                 _volumeTrackBar.Value = 10;

@@ -223,6 +223,7 @@ namespace LANSAVEX
                                     System.Windows.Forms.MessageBox.Show(_NoCameraFound, _ConnectionError);
                                     System.Environment.Exit(0);
                                 }
+                                System.Threading.Thread.Sleep(1000);
                             }
                             else
                                 _check = true;

@@ -482,7 +482,7 @@ namespace LANSAVEX
 
         private object PlaybackIndicationHandler(VideoOS.Platform.Messaging.Message message, FQID dest, FQID sender)
         {
-            if ((sender == null && _playbackControllerFQID == null) || _playbackControllerFQID.EqualGuids(sender))
+            if ((sender == null && _playbackControllerFQID == null) || (_playbackControllerFQID != null && _playbackControllerFQID.EqualGuids(sender)))
             {
                 if ((message.Data is VideoOS.Platform.Messaging.PlaybackCommandData))
                 {
@@ -574,7 +574,7 @@ namespace LANSAVEX
                 if (strReceived.IndexOf("-k") != -1)
                 {
                     m_closeApplication = true;
-                    Close();
+                    Invoke(new MethodInvoker(Close));
                 }
 
                 if (strReceived != "\0")

@@ -168,9 +168,10 @@ namespace LANSAVEX
 		                catch (Exception e)
 		                {
 
-		                    // Any failure while going through one server's cameras abandons the
-		                    // whole scan: later servers are not read, the summary is not logged
-		                    // and the camera count stays at its previous value.
+		                    // Any failure while going through one server's cameras is logged and
+		                    // abandons the whole scan: later servers are not read, the summary is
+		                    // not logged and the camera count stays at its previous value.
+		                    OPC_LOGOnFile(e.Message);
 		                    LANSAVEX_GUI_toolStripStatusLabel_CamerasConnected.Text = ("0 - [" + _NoCameraFound + "]");
 
 		                    return 0;

@@ -238,7 +238,7 @@ namespace LANSAVEX
         {
             ItemPickerForm itemPicker1;
             ImageViewerControl _imageViewerControl;
-            AudioPlayerControl _audioPlayerControl;
+            AudioPlayerControl _audioPlayerControl = _audioSelected;
             Panel LANSAVEX_GUI_Panel;
 
             itemPicker1 = new ItemPickerForm();
@@ -296,8 +296,8 @@ namespace LANSAVEX
                     idx = LANSAVEX_getIDfromGUID(_selectItem1.FQID.ObjectId.ToString());
 
                     LANSAVEX_saveChangeCamera(idx + 1);
-                    // Returning here skips the reset at the end of the method, so
-                    // isInitSavePositionChangeCamera stays true.
+                    // Returning here skips the reset at the end of the method, so it is done here.
+                    isInitSavePositionChangeCamera = false;
                     return;
 
                 }
@@ -580,9 +580,9 @@ namespace LANSAVEX
             // The flag is cleared so that later Move or Resize events on other forms cannot store
             // bounds.
             isInitSavePositionChangeCamera = false;
-            // After the dialog, the audio button always follows view 1's audio control, whatever
-            // view was edited.
-            setAudioSelected(_audioPlayerControl1);
+            // After the dialog, the audio button follows the edited view's audio control, or after a
+            // cancel the one selected before.
+            setAudioSelected(_audioPlayerControl);
         }
         #endregion
 

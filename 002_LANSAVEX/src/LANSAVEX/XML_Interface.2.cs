@@ -483,35 +483,35 @@ namespace LANSAVEX
                                 switch (strElement)
                                 {
                                     case "CAMERA" :
-                                            loadObject(ref listObjectsCamera, ref reader, m_countFieldReaded);
+                                            loadObject(ref listObjectsCamera, ref reader, ref m_countFieldReaded);
                                         break; //End 
 
                                     case "INPUT":
-                                            loadObject(ref listObjectsInput, ref reader, m_countFieldReaded);
+                                            loadObject(ref listObjectsInput, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                     case "MICROPHONE":
-                                            loadObject(ref listObjectsMicrophone, ref reader, m_countFieldReaded);
+                                            loadObject(ref listObjectsMicrophone, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                     case "OUTPUT":
-                                        loadObject(ref listObjectsOutput, ref reader, m_countFieldReaded);
+                                        loadObject(ref listObjectsOutput, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                     case "SCREEN":
-                                        loadObject(ref listObjectsScreen, ref reader, m_countFieldReaded);
+                                        loadObject(ref listObjectsScreen, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                     case "SERVER":
-                                        loadObject(ref listObjectsServer, ref reader, m_countFieldReaded);
+                                        loadObject(ref listObjectsServer, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                     case "SPEAKER":
-                                        loadObject(ref listObjectsSpeaker, ref reader, m_countFieldReaded);
+                                        loadObject(ref listObjectsSpeaker, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                     case "UNKNOWN":
-                                        loadObject(ref listObjectsUnknown, ref reader, m_countFieldReaded);
+                                        loadObject(ref listObjectsUnknown, ref reader, ref m_countFieldReaded);
                                         break; //End
 
                                 } //end switch element
@@ -542,7 +542,7 @@ namespace LANSAVEX
       
         }// end loadListObject()
 
-        public void loadObject(ref List<ObjectClass> listObjects, ref XmlReader XMLReader, int m_countFieldReaded)
+        public void loadObject(ref List<ObjectClass> listObjects, ref XmlReader XMLReader, ref int m_countFieldReaded)
         {
             if (XMLReader.AttributeCount > 0)
             {
@@ -562,6 +562,7 @@ namespace LANSAVEX
                                 strID = Convert.ToInt32(XMLReader.Value);
                             }
                             catch (Exception) { strID = 0; }
+                            m_countFieldReaded++;
                             break;
 
                         case "Description":

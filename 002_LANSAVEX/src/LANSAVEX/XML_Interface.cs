@@ -186,7 +186,7 @@ namespace LANSAVEX.Legacy
             // if not create it using value of arg. 
             if (out_strGatewayExistInXMLfile(strIPgateway) == false)
             {
-                XML_Interface XML = new XML_Interface();
+                XML_Interface XML = this;
                 double _IPport = portSocket;
                 string _IPgateway = strIPgateway;
                 XML.setNewGatewayAllQXMLElement(_IPgateway, (int)_IPport, user, password);
@@ -236,7 +236,9 @@ namespace LANSAVEX.Legacy
             SettingsSub = Settings.SelectSingleNode("AudioVolume");
             setXMLInnerText(SettingsSub, _audioVolume.ToString());
             SettingsSub = Settings.SelectSingleNode("AudioIsALL");
-            setXMLInnerText(SettingsSub, "false");
+            if (objSettings.audioAllGUPS == true)
+                setXMLInnerText(SettingsSub, "true");
+            else setXMLInnerText(SettingsSub, "false");
              
             SettingsSub = Settings.SelectSingleNode("ClickCamera");
             setXMLInnerText(SettingsSub, _clickInCamera.ToString());
@@ -279,7 +281,7 @@ namespace LANSAVEX.Legacy
             FillClass(IP);
 
             // SETTINGS
-            XmlNode Settings = _XmlDocument.SelectSingleNode(@"LANSAVEX_Settings/Settings");
+            XmlNode Settings = _XmlDocument.SelectSingleNode(@"LANSAVEX_Gateway/Gateway");
             XmlNode SettingsSub = null;
 
             SettingsSub = Settings.SelectSingleNode("Header");
@@ -608,12 +610,12 @@ namespace LANSAVEX.Legacy
 
             // CAMERA LIST
             _XmlDocument.Load(folderRootXML + @"\LANSAVEX_Settings.xml");
-            XmlNode XmlNodeCamelaLIst = _XmlDocument.SelectSingleNode(@"LANSAVEX_Settings/objectsCamera");
+            XmlNode XmlNodeCamelaLIst = _XmlDocument.SelectSingleNode(@"LANSAVEX_Gateway/objectsCamera");
             FillCameraID(XmlNodeCamelaLIst);
 
             // MUX LIST
             _XmlDocument.Load(folderRootXML + @"\LANSAVEX_Settings.xml");
-            XmlNode XmlNodeMUXInformation = _XmlDocument.SelectSingleNode(@"LANSAVEX_Settings/objectsMUX");
+            XmlNode XmlNodeMUXInformation = _XmlDocument.SelectSingleNode(@"LANSAVEX_Gateway/objectsMUX");
             FillMUXinformation(XmlNodeMUXInformation);
 
 
