@@ -34,53 +34,53 @@ namespace LANSAVEX
         {
             // Only panels whose audio is connected are muted. Disconnected controls keep their
             // current Mute value, so they may come back unmuted when they reconnect.
-            if (_audioPlayerControl1.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl1.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl1.Mute = true;
 
-            if (_audioPlayerControl2.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl2.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl2.Mute = true;
 
-            if (_audioPlayerControl3.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl3.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl3.Mute = true;
 
-            if (_audioPlayerControl4.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl4.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl4.Mute = true;
 
-            if (_audioPlayerControl5.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl5.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl5.Mute = true;
 
-            if (_audioPlayerControl6.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl6.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl6.Mute = true;
 
-            if (_audioPlayerControl7.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl7.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl7.Mute = true;
 
-            if (_audioPlayerControl8.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl8.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl8.Mute = true;
 
-            if (_audioPlayerControl9.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl9.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl9.Mute = true;
 
-            if (_audioPlayerControl10.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl10.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl10.Mute = true;
 
-            if (_audioPlayerControl11.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl11.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl11.Mute = true;
 
-            if (_audioPlayerControl12.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl12.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl12.Mute = true;
 
 
-            if (_audioPlayerControl13.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl13.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl13.Mute = true;
 
-            if (_audioPlayerControl14.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl14.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl14.Mute = true;
 
-            if (_audioPlayerControl15.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl15.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl15.Mute = true;
 
-            if (_audioPlayerControl16.ConnectionState == VideoOS.Platform.Client.ConnectionState.Connected)
+            if (_audioPlayerControl16.ConnectionState == AudioPlayerControl.ConnectionStateEnum.Connected)
                 _audioPlayerControl16.Mute = true;
 
             // This icon change happens even when no control was connected. The button then shows

@@ -6,11 +6,6 @@ using System.Windows.Forms;
 
 namespace VideoOS.Platform.Client
 {
-    public static class ConnectionState
-    {
-        public const AudioPlayerControl.ConnectionStateEnum Connected = AudioPlayerControl.ConnectionStateEnum.Connected;
-    }
-
     public class ImageViewerControl : UserControl
     {
         readonly Timer refresh = new Timer { Interval = 1000 };
