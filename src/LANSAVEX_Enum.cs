@@ -48,7 +48,7 @@ public enum LANSAVEX_enum_ID_Camera
 /// <summary>
 /// Monitors are zero-based, local being 0.
 /// </summary>
-public enum LANSAVEX_enum_WinpowsMonitor
+public enum LANSAVEX_enum_WindowsMonitor
 {
     local = 0,
     second = 1,
@@ -56,7 +56,7 @@ public enum LANSAVEX_enum_WinpowsMonitor
     fourth = 3
 }
 
-public enum LANSAVEX_enum_WinpowsPosition
+public enum LANSAVEX_enum_WindowsPosition
 {
     center = 0,
     upperRight = 1,

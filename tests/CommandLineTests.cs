@@ -28,7 +28,7 @@ public class CommandLineTests
                     "isAlarmed", "savePosition", "isLogFile", "isHideCommandButton", "isKill" }.Select(n => Ui.Get(Data, n)).ToArray());
         Assert.AreEqual(new[] { 4, 2, 0 }, Ui.Get<int[]>(Data, "camerasAlarmed").Take(3).ToArray());
         Assert.AreEqual(1, form.qualityVideo);
-        Assert.AreEqual(LANSAVEX_enum_WinpowsPosition.bottomRight, Ui.Get(Data, "windowsPosition"));
+        Assert.AreEqual(LANSAVEX_enum_WindowsPosition.bottomRight, Ui.Get(Data, "windowsPosition"));
         Assert.AreEqual(TimeSpan.FromSeconds(20), Ui.Get<DateTime>(Data, "timeActivation") - Ui.Get<DateTime>(Data, "timePrevious"));
         Assert.IsFalse(Ui.Get<bool>(Data, "isHideSelectCamera"));
     }

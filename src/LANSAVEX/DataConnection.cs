@@ -24,8 +24,8 @@ namespace LANSAVEX
         public bool isMM8000;
         public bool isKill;
         public bool isAutomaticFormLogin;
-        public LANSAVEX_enum_WinpowsMonitor windowsMonitor;
-        public LANSAVEX_enum_WinpowsPosition windowsPosition;
+        public LANSAVEX_enum_WindowsMonitor windowsMonitor;
+        public LANSAVEX_enum_WindowsPosition windowsPosition;
         public bool savePosition;
 
         public bool isLogFile;
@@ -86,8 +86,8 @@ namespace LANSAVEX
             this.isMM8000 = false;
             this.isKill = false;
             this.isAutomaticFormLogin = false;
-            this.windowsMonitor = LANSAVEX_enum_WinpowsMonitor.local;
-            this.windowsPosition = LANSAVEX_enum_WinpowsPosition.center;
+            this.windowsMonitor = LANSAVEX_enum_WindowsMonitor.local;
+            this.windowsPosition = LANSAVEX_enum_WindowsPosition.center;
             this.savePosition = false;
 
             this.isLogFile = false;

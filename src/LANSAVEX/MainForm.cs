@@ -419,21 +419,21 @@ namespace LANSAVEX
 
             switch(lansavex_DataConnection.windowsPosition)
             {
-                case LANSAVEX_enum_WinpowsPosition.center:
+                case LANSAVEX_enum_WindowsPosition.center:
                     x = x + sc[indexMonitor].Bounds.Width/2 - this.Width/2;  
                     y = y + sc[indexMonitor].Bounds.Height/2 - this.Height / 2;  
                     break;
-                case LANSAVEX_enum_WinpowsPosition.upperRight:
+                case LANSAVEX_enum_WindowsPosition.upperRight:
                     x = x + sc[indexMonitor].Bounds.Width - this.Width;  
                     break;
-                case LANSAVEX_enum_WinpowsPosition.bottomRight:
+                case LANSAVEX_enum_WindowsPosition.bottomRight:
                     x = x + sc[indexMonitor].Bounds.Width - this.Width;  
                     y = y + sc[indexMonitor].Bounds.Height - this.Height;  
                     break;
-                case LANSAVEX_enum_WinpowsPosition.bottomLeft:
+                case LANSAVEX_enum_WindowsPosition.bottomLeft:
                     y = y + sc[indexMonitor].Bounds.Height - this.Height;   
                     break;
-                case LANSAVEX_enum_WinpowsPosition.upperLeft:
+                case LANSAVEX_enum_WindowsPosition.upperLeft:
                     break;
                 default:
                     x = x + sc[indexMonitor].Bounds.Width / 2 - this.Width / 2;
@@ -620,7 +620,7 @@ namespace LANSAVEX
 
         #region --- DISCONNECT ---
 
-        private void LANSAVEX_disconnecAudioPlayerControl(AudioPlayerControl _audioPlayerControl)
+        private void LANSAVEX_disconnectAudioPlayerControl(AudioPlayerControl _audioPlayerControl)
         {
             try
             {
@@ -630,29 +630,29 @@ namespace LANSAVEX
             catch (Exception) { }
         }
 
-        private void LANSAVEX_disconnecAudioPlayerControl()
+        private void LANSAVEX_disconnectAudioPlayerControl()
         {
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl1);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl2);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl3);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl4);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl5);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl1);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl2);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl3);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl4);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl5);
 
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl6);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl7);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl8);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl9);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl10);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl6);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl7);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl8);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl9);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl10);
 
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl11);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl12);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl13);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl14);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl15);
-            LANSAVEX_disconnecAudioPlayerControl(_audioPlayerControl16);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl11);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl12);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl13);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl14);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl15);
+            LANSAVEX_disconnectAudioPlayerControl(_audioPlayerControl16);
         }
 
-        private void LANSAVEX_disconnecViewerControlt(ImageViewerControl _imageViewerControl, AudioPlayerControl _audioPlayerControl)
+        private void LANSAVEX_disconnectViewerControl(ImageViewerControl _imageViewerControl, AudioPlayerControl _audioPlayerControl)
         {
             try
             {
@@ -673,26 +673,26 @@ namespace LANSAVEX
             catch (Exception) { }
         }
 
-        private void LANSAVEX_disconnecViewerControlt()
+        private void LANSAVEX_disconnectViewerControl()
         {
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl1, _audioPlayerControl1);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl2, _audioPlayerControl2);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl3, _audioPlayerControl3);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl4, _audioPlayerControl4);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl5, _audioPlayerControl5);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl1, _audioPlayerControl1);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl2, _audioPlayerControl2);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl3, _audioPlayerControl3);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl4, _audioPlayerControl4);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl5, _audioPlayerControl5);
 
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl6, _audioPlayerControl6);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl7, _audioPlayerControl7);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl8, _audioPlayerControl8);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl9, _audioPlayerControl9);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl10, _audioPlayerControl10);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl6, _audioPlayerControl6);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl7, _audioPlayerControl7);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl8, _audioPlayerControl8);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl9, _audioPlayerControl9);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl10, _audioPlayerControl10);
 
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl11, _audioPlayerControl11);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl12, _audioPlayerControl12);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl13, _audioPlayerControl13);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl14, _audioPlayerControl14);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl15, _audioPlayerControl15);
-            LANSAVEX_disconnecViewerControlt(_imageViewerControl16, _audioPlayerControl16);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl11, _audioPlayerControl11);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl12, _audioPlayerControl12);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl13, _audioPlayerControl13);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl14, _audioPlayerControl14);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl15, _audioPlayerControl15);
+            LANSAVEX_disconnectViewerControl(_imageViewerControl16, _audioPlayerControl16);
         }
 
         #endregion

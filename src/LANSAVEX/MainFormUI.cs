@@ -45,7 +45,7 @@ namespace LANSAVEX
 
 
 			// The log name carries the time to the millisecond, so every call starts a new file
-			// under StartupPath\LOG; OPC_LOGOnFile and LANSAVEX_SaveLogCaremaInfoInFile both write into
+			// under StartupPath\LOG; OPC_LOGOnFile and LANSAVEX_SaveLogCameraInfoInFile both write into
 			// it, so it must be set before the first log line.
 			LOGfileNAME = string.Format("{0}{1}{2:D4}_{3:D2}_{4:D2}-{5:D2}_{6:D2}_{7:D2}_{8:D3}.txt", 
 			                            System.Windows.Forms.Application.StartupPath,
@@ -244,7 +244,7 @@ namespace LANSAVEX
 			if (siteItemCamera != null)
 			{
 
-				LANSAVEX_SaveLogCaremaInfoInFile(siteItemCamera.FQID);
+				LANSAVEX_SaveLogCameraInfoInFile(siteItemCamera.FQID);
 
 			}
 
@@ -418,7 +418,7 @@ namespace LANSAVEX
 
 		
 
-		private int LANSAVEX_SaveLogCaremaInfoInFile(FQID recorder)
+		private int LANSAVEX_SaveLogCameraInfoInFile(FQID recorder)
 		{
 
 			if (!lansavex_DataConnection.isLogFile)
@@ -588,7 +588,7 @@ namespace LANSAVEX
 					System.IO.FileAttributes FileAttibutes   = FileInfoProperty.Attributes;
 
 
-					// Same size limit as in LANSAVEX_SaveLogCaremaInfoInFile: above 2048000 bytes the
+					// Same size limit as in LANSAVEX_SaveLogCameraInfoInFile: above 2048000 bytes the
 					// file is recreated, and a failure here only skips the truncation.
 					int spazioOccupato = Convert.ToInt32(FileInfoProperty.Length);
 					int maxSpazioOccupato = 2048000;
@@ -662,8 +662,8 @@ namespace LANSAVEX
 
 					
 
-					LANSAVEX_disconnecViewerControlt();
-					LANSAVEX_disconnecAudioPlayerControl();
+					LANSAVEX_disconnectViewerControl();
+					LANSAVEX_disconnectAudioPlayerControl();
 
                     lansavex_ConfigurationEX.listGatewayConnected.Clear();
 

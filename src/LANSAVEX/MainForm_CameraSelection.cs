@@ -32,7 +32,7 @@ namespace LANSAVEX
                     {
                         case 1:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl1, _audioPlayerControl1);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl1, _audioPlayerControl1);
 
                                 _imageViewerControl1 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -42,7 +42,7 @@ namespace LANSAVEX
                             break;
                         case 2:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl2, _audioPlayerControl2);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl2, _audioPlayerControl2);
 
                                 _imageViewerControl2 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -52,7 +52,7 @@ namespace LANSAVEX
                             break;
                         case 3:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl3, _audioPlayerControl3);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl3, _audioPlayerControl3);
 
                                 _imageViewerControl3 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -62,7 +62,7 @@ namespace LANSAVEX
                             break;
                         case 4:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl4, _audioPlayerControl4);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl4, _audioPlayerControl4);
 
                                 _imageViewerControl4 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl4.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -72,7 +72,7 @@ namespace LANSAVEX
                             break;
                         case 5:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl5, _audioPlayerControl5);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl5, _audioPlayerControl5);
 
                                 _imageViewerControl5 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl5.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -82,7 +82,7 @@ namespace LANSAVEX
                             break;
                         case 6:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl6, _audioPlayerControl6);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl6, _audioPlayerControl6);
 
                                 _imageViewerControl6 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl6.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -92,7 +92,7 @@ namespace LANSAVEX
                             break;
                         case 7:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl7, _audioPlayerControl7);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl7, _audioPlayerControl7);
 
                                 _imageViewerControl7 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl7.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -102,7 +102,7 @@ namespace LANSAVEX
                             break;
                         case 8:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl8, _audioPlayerControl8);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl8, _audioPlayerControl8);
 
                                 _imageViewerControl8 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl8.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -112,7 +112,7 @@ namespace LANSAVEX
                             break;
                         case 9:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl9, _audioPlayerControl9);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl9, _audioPlayerControl9);
 
                                 _imageViewerControl9 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl9.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -122,7 +122,7 @@ namespace LANSAVEX
                             break;
                         case 10:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl10, _audioPlayerControl10);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl10, _audioPlayerControl10);
 
                                 _imageViewerControl10 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl10.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -132,7 +132,7 @@ namespace LANSAVEX
                             break;
                         case 11:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl11, _audioPlayerControl11);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl11, _audioPlayerControl11);
 
                                 _imageViewerControl11 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl11.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -142,7 +142,7 @@ namespace LANSAVEX
                             break;
                         case 12:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl12, _audioPlayerControl12);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl12, _audioPlayerControl12);
 
                                 _imageViewerControl12 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl12.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -152,7 +152,7 @@ namespace LANSAVEX
                             break;
                         case 13:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl13, _audioPlayerControl13);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl13, _audioPlayerControl13);
 
                                 _imageViewerControl13 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl13.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -162,7 +162,7 @@ namespace LANSAVEX
                             break;
                         case 14:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl14, _audioPlayerControl14);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl14, _audioPlayerControl14);
 
                                 _imageViewerControl14 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl14.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -172,7 +172,7 @@ namespace LANSAVEX
                             break;
                         case 15:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl15, _audioPlayerControl15);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl15, _audioPlayerControl15);
 
                                 _imageViewerControl15 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl15.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -182,7 +182,7 @@ namespace LANSAVEX
                             break;
                         case 16:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl16, _audioPlayerControl16);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl16, _audioPlayerControl16);
 
                                 _imageViewerControl16 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl16.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -257,7 +257,7 @@ namespace LANSAVEX
                                 {
                                     case 1:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl1, _audioPlayerControl1);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl1, _audioPlayerControl1);
 
                                             _imageViewerControl1 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -269,7 +269,7 @@ namespace LANSAVEX
                                         break;
                                     case 2:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl2, _audioPlayerControl2);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl2, _audioPlayerControl2);
 
                                             _imageViewerControl2 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -281,7 +281,7 @@ namespace LANSAVEX
                                         break;
                                     case 3:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl3, _audioPlayerControl3);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl3, _audioPlayerControl3);
 
                                             _imageViewerControl3 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -294,7 +294,7 @@ namespace LANSAVEX
 
                                     case 4:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl4, _audioPlayerControl4);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl4, _audioPlayerControl4);
 
                                             _imageViewerControl4 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl4.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -306,7 +306,7 @@ namespace LANSAVEX
                                         break;
                                     case 5:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl5, _audioPlayerControl5);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl5, _audioPlayerControl5);
 
                                             _imageViewerControl5 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl5.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -318,7 +318,7 @@ namespace LANSAVEX
                                         break;
                                     case 6:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl6, _audioPlayerControl6);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl6, _audioPlayerControl6);
 
                                             _imageViewerControl6 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl6.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -330,7 +330,7 @@ namespace LANSAVEX
                                         break;
                                     case 7:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl7, _audioPlayerControl7);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl7, _audioPlayerControl7);
 
                                             _imageViewerControl7 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl7.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -343,7 +343,7 @@ namespace LANSAVEX
 
                                     case 8:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl8, _audioPlayerControl8);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl8, _audioPlayerControl8);
 
                                             _imageViewerControl8 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl8.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -355,7 +355,7 @@ namespace LANSAVEX
                                         break;
                                     case 9:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl9, _audioPlayerControl9);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl9, _audioPlayerControl9);
 
                                             _imageViewerControl9 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl9.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -367,7 +367,7 @@ namespace LANSAVEX
                                         break;
                                     case 10:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl10, _audioPlayerControl10);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl10, _audioPlayerControl10);
 
                                             _imageViewerControl10 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl10.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -379,7 +379,7 @@ namespace LANSAVEX
                                         break;
                                     case 11:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl11, _audioPlayerControl11);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl11, _audioPlayerControl11);
 
                                             _imageViewerControl11 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl11.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -392,7 +392,7 @@ namespace LANSAVEX
 
                                     case 12:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl12, _audioPlayerControl12);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl12, _audioPlayerControl12);
 
                                             _imageViewerControl12 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl12.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -404,7 +404,7 @@ namespace LANSAVEX
                                         break;
                                     case 13:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl13, _audioPlayerControl13);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl13, _audioPlayerControl13);
 
                                             _imageViewerControl13 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl13.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -416,7 +416,7 @@ namespace LANSAVEX
                                         break;
                                     case 14:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl14, _audioPlayerControl14);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl14, _audioPlayerControl14);
 
                                             _imageViewerControl14 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl14.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -429,7 +429,7 @@ namespace LANSAVEX
 
                                     case 15:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl15, _audioPlayerControl15);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl15, _audioPlayerControl15);
 
                                             _imageViewerControl15 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl15.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -441,7 +441,7 @@ namespace LANSAVEX
                                         break;
                                     case 16:
                                         {
-                                            LANSAVEX_disconnecViewerControlt(_imageViewerControl16, _audioPlayerControl16);
+                                            LANSAVEX_disconnectViewerControl(_imageViewerControl16, _audioPlayerControl16);
 
                                             _imageViewerControl16 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl16.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -500,111 +500,111 @@ namespace LANSAVEX
                             {
                                 case 1:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl1, _audioPlayerControl1);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl1, _audioPlayerControl1);
 
                                         LANSAVEX_GUI_panel1.Controls.Clear();
                                     }
                                     break;
                                 case 2:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl2, _audioPlayerControl2);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl2, _audioPlayerControl2);
                                         LANSAVEX_GUI_panel2.Controls.Clear();
                                     }
                                     break;
                                 case 3:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl3, _audioPlayerControl3);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl3, _audioPlayerControl3);
 
                                         LANSAVEX_GUI_panel3.Controls.Clear();
                                     }
                                     break;
                                 case 4:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl4, _audioPlayerControl4);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl4, _audioPlayerControl4);
 
                                         LANSAVEX_GUI_panel4.Controls.Clear();
                                     }
                                     break;
                                 case 5:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl5, _audioPlayerControl5);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl5, _audioPlayerControl5);
 
                                         LANSAVEX_GUI_panel5.Controls.Clear();
                                     }
                                     break;
                                 case 6:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl6, _audioPlayerControl6);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl6, _audioPlayerControl6);
 
                                         LANSAVEX_GUI_panel6.Controls.Clear();
                                     }
                                     break;
                                 case 7:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl7, _audioPlayerControl7);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl7, _audioPlayerControl7);
 
                                         LANSAVEX_GUI_panel7.Controls.Clear();
                                     }
                                     break;
                                 case 8:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl8, _audioPlayerControl8);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl8, _audioPlayerControl8);
 
                                         LANSAVEX_GUI_panel8.Controls.Clear();
                                     }
                                     break;
                                 case 9:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl9, _audioPlayerControl9);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl9, _audioPlayerControl9);
 
                                         LANSAVEX_GUI_panel9.Controls.Clear();
                                     }
                                     break;
                                 case 10:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl10, _audioPlayerControl10);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl10, _audioPlayerControl10);
 
                                         LANSAVEX_GUI_panel10.Controls.Clear();
                                     }
                                     break;
                                 case 11:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl11, _audioPlayerControl11);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl11, _audioPlayerControl11);
 
                                         LANSAVEX_GUI_panel11.Controls.Clear();
                                     }
                                     break;
                                 case 12:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl12, _audioPlayerControl12);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl12, _audioPlayerControl12);
 
                                         LANSAVEX_GUI_panel12.Controls.Clear();
                                     }
                                     break;
                                 case 13:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl13, _audioPlayerControl13);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl13, _audioPlayerControl13);
 
                                         LANSAVEX_GUI_panel13.Controls.Clear();
                                     }
                                     break;
                                 case 14:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl14, _audioPlayerControl14);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl14, _audioPlayerControl14);
 
                                         LANSAVEX_GUI_panel14.Controls.Clear();
                                     }
                                     break;
                                 case 15:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl15, _audioPlayerControl15);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl15, _audioPlayerControl15);
 
                                         LANSAVEX_GUI_panel15.Controls.Clear();
                                     }
                                     break;
                                 case 16:
                                     {
-                                        LANSAVEX_disconnecViewerControlt(_imageViewerControl16, _audioPlayerControl16);
+                                        LANSAVEX_disconnectViewerControl(_imageViewerControl16, _audioPlayerControl16);
 
                                         LANSAVEX_GUI_panel16.Controls.Clear();
                                     }

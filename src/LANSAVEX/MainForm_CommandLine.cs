@@ -83,10 +83,10 @@ namespace LANSAVEX
                         lansavex_DataConnection.isKill = true;
                         break;
                     case "-monitor":
-                        if (isNumber && number >= 0 && number <= 3) lansavex_DataConnection.windowsMonitor = (LANSAVEX_enum_WinpowsMonitor)number;
+                        if (isNumber && number >= 0 && number <= 3) lansavex_DataConnection.windowsMonitor = (LANSAVEX_enum_WindowsMonitor)number;
                         break;
                     case "-position":
-                        if (isNumber && number >= 0 && number <= 4) lansavex_DataConnection.windowsPosition = (LANSAVEX_enum_WinpowsPosition)number;
+                        if (isNumber && number >= 0 && number <= 4) lansavex_DataConnection.windowsPosition = (LANSAVEX_enum_WindowsPosition)number;
                         break;
                     case "-saveposition":
                         lansavex_DataConnection.savePosition = true;
@@ -276,8 +276,8 @@ namespace LANSAVEX
                 return;
             }
 
-            LANSAVEX_disconnecViewerControlt();
-            LANSAVEX_disconnecAudioPlayerControl();
+            LANSAVEX_disconnectViewerControl();
+            LANSAVEX_disconnectAudioPlayerControl();
             VideoOS.Platform.SDK.Environment.Logout();
 
             if (m_socketConnected != null) m_socketConnected.Close();

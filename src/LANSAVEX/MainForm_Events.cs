@@ -113,8 +113,8 @@ namespace LANSAVEX
             VideoOS.Platform.SDK.Environment.RemoveAllServers();
             lansavex_ConfigurationEX.listGatewayConnected.Clear();
 
-            LANSAVEX_disconnecViewerControlt();
-            LANSAVEX_disconnecAudioPlayerControl();
+            LANSAVEX_disconnectViewerControl();
+            LANSAVEX_disconnectAudioPlayerControl();
 
             // A status of 0 means disconnected. It must be set before LANSAVEX_GUI_Status so that
             // the status bar shows the disconnected text.

@@ -309,7 +309,7 @@ namespace LANSAVEX
                             // The old viewer and audio control are disconnected before a new
                             // viewer is generated. The new viewer gets the click handler that
                             // selects this same view.
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl1, _audioPlayerControl1);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl1, _audioPlayerControl1);
                             _imageViewerControl1 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl1.Dock = DockStyle.Fill;
                             _imageViewerControl1.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_1_ClickEvent);
@@ -321,7 +321,7 @@ namespace LANSAVEX
                             break;
 
                         case 2:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl2, _audioPlayerControl2);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl2, _audioPlayerControl2);
                             _imageViewerControl2 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl2.Dock = DockStyle.Fill;
                             _imageViewerControl2.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_2_ClickEvent);
@@ -333,7 +333,7 @@ namespace LANSAVEX
                             break;
 
                         case 3:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl3, _audioPlayerControl3);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl3, _audioPlayerControl3);
                             _imageViewerControl3 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl3.Dock = DockStyle.Fill;
                             _imageViewerControl3.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_3_ClickEvent);
@@ -345,7 +345,7 @@ namespace LANSAVEX
                             break;
 
                         case 4:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl4, _audioPlayerControl4);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl4, _audioPlayerControl4);
 
                             _imageViewerControl4 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl4.Dock = DockStyle.Fill;
@@ -358,7 +358,7 @@ namespace LANSAVEX
                             break;
 
                         case 5:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl5, _audioPlayerControl5);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl5, _audioPlayerControl5);
                             _imageViewerControl5 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl5.Dock = DockStyle.Fill;
                             _imageViewerControl5.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_5_ClickEvent);
@@ -370,7 +370,7 @@ namespace LANSAVEX
                             break;
 
                         case 6:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl6, _audioPlayerControl6);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl6, _audioPlayerControl6);
                             _imageViewerControl6 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl6.Dock = DockStyle.Fill;
                             _imageViewerControl6.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_6_ClickEvent);
@@ -382,7 +382,7 @@ namespace LANSAVEX
                             break;
 
                         case 7:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl7, _audioPlayerControl7);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl7, _audioPlayerControl7);
                             _imageViewerControl7 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl7.Dock = DockStyle.Fill;
                             _imageViewerControl7.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_7_ClickEvent);
@@ -393,7 +393,7 @@ namespace LANSAVEX
                             break;
 
                         case 8:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl8, _audioPlayerControl8);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl8, _audioPlayerControl8);
                             _imageViewerControl8 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl8.Dock = DockStyle.Fill;
                             _imageViewerControl8.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_8_ClickEvent);
@@ -405,7 +405,7 @@ namespace LANSAVEX
                             break;
 
                         case 9:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl9, _audioPlayerControl9);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl9, _audioPlayerControl9);
                             _imageViewerControl9 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl9.Dock = DockStyle.Fill;
                             _imageViewerControl9.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_9_ClickEvent);
@@ -417,7 +417,7 @@ namespace LANSAVEX
                             break;
 
                         case 10:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl10, _audioPlayerControl10);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl10, _audioPlayerControl10);
                             _imageViewerControl10 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl10.Dock = DockStyle.Fill;
                             _imageViewerControl10.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_10_ClickEvent);
@@ -429,7 +429,7 @@ namespace LANSAVEX
                             break;
 
                         case 11:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl11, _audioPlayerControl11);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl11, _audioPlayerControl11);
                             _imageViewerControl11 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl11.Dock = DockStyle.Fill;
                             _imageViewerControl11.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_11_ClickEvent);
@@ -441,7 +441,7 @@ namespace LANSAVEX
                             break;
 
                         case 12:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl12, _audioPlayerControl12);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl12, _audioPlayerControl12);
                             _imageViewerControl12 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl12.Dock = DockStyle.Fill;
                             _imageViewerControl12.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_12_ClickEvent);
@@ -453,7 +453,7 @@ namespace LANSAVEX
                             break;
 
                         case 13:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl13, _audioPlayerControl13);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl13, _audioPlayerControl13);
                             _imageViewerControl13 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl13.Dock = DockStyle.Fill;
                             _imageViewerControl13.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_13_ClickEvent);
@@ -465,7 +465,7 @@ namespace LANSAVEX
                             break;
 
                         case 14:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl14, _audioPlayerControl14);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl14, _audioPlayerControl14);
                             _imageViewerControl14 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl14.Dock = DockStyle.Fill;
                             _imageViewerControl14.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_14_ClickEvent);
@@ -478,7 +478,7 @@ namespace LANSAVEX
 
                         case 15:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl15, _audioPlayerControl15);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl15, _audioPlayerControl15);
                                 _imageViewerControl15 = ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl15.Dock = DockStyle.Fill;
                                 _imageViewerControl15.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_15_ClickEvent);
@@ -491,7 +491,7 @@ namespace LANSAVEX
                             }
                         case 16:
                             {
-                                LANSAVEX_disconnecViewerControlt(_imageViewerControl16, _audioPlayerControl16);
+                                LANSAVEX_disconnectViewerControl(_imageViewerControl16, _audioPlayerControl16);
                                 _imageViewerControl16 = ClientControl.Instance.GenerateImageViewerControl();
                                 _imageViewerControl16.Dock = DockStyle.Fill;
                                 _imageViewerControl16.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_16_ClickEvent);
@@ -506,7 +506,7 @@ namespace LANSAVEX
                             }
                         // Out-of-range view numbers reuse view 1's controls and panel.
                         default:
-                            LANSAVEX_disconnecViewerControlt(_imageViewerControl1, _audioPlayerControl1);
+                            LANSAVEX_disconnectViewerControl(_imageViewerControl1, _audioPlayerControl1);
                             _imageViewerControl1 = ClientControl.Instance.GenerateImageViewerControl();
                             _imageViewerControl1.Dock = DockStyle.Fill;
                             _imageViewerControl1.ClickEvent += new System.EventHandler(this.LANSAVEX_Event_imageViewerControl_1_ClickEvent);
