@@ -41,7 +41,7 @@ namespace LANSAVEX
 			// Siti dislocati secondari/filiali
 			List<VideoOS.Platform.Item> siteItemGatewayKindFolder = siteItemGatewayKind.GetChildren();
 
-			VideoOS.Platform.Item  siteItemCamera = null;
+			VideoOS.Platform.Item  siteItemRecordingServer = null;
 
 
 			// The log name carries the time to the millisecond, so every call starts a new file
@@ -80,20 +80,20 @@ namespace LANSAVEX
 		        if (site.FQID.Kind == Kind.Server)
 		        {
 
-		            siteItemCamera = site;
+		            siteItemRecordingServer = site;
 
 
-		            OPC_LOGOnFile(count + " ; " + siteItemCamera.Name + " ; {" + siteItemCamera.FQID.ServerId.Id + "}");
+		            OPC_LOGOnFile(count + " ; " + siteItemRecordingServer.Name + " ; {" + siteItemRecordingServer.FQID.ServerId.Id + "}");
 
 
-		            List<Item> cameraObject = siteItemCamera.GetChildren();
+		            List<Item> cameraObject = siteItemRecordingServer.GetChildren();
 
-		            string address = siteItemCamera.Properties["Address"];
+		            string address = siteItemRecordingServer.Properties["Address"];
 
 		            Dictionary<System.Guid, VideoOS.Platform.Item> cams
 		                = new Dictionary<System.Guid, VideoOS.Platform.Item>();
 
-		            MILESTONE_FindAllCameras(cameraObject, siteItemCamera.FQID.ServerId.Id, cams);
+		            MILESTONE_FindAllCameras(cameraObject, siteItemRecordingServer.FQID.ServerId.Id, cams);
 
 
 		            // count is the 1-based position of this server among Kind.Server children, so
@@ -106,10 +106,10 @@ namespace LANSAVEX
 		                try
 		                {
 
-		                    foreach (Item temp in cams.Values)
+		                    foreach (Item camera in cams.Values)
 		                    {
 
-		                        _lansavex_listCameras.Add(temp);
+		                        _lansavex_listCameras.Add(camera);
 
 		                        // cameraIndex is the camera's 0-based position in
 		                        // _lansavex_listCameras, stored in the XML entry as indexSDKList; the
@@ -122,8 +122,8 @@ namespace LANSAVEX
 		                        // come vuole....gruppacci multipli compresi o camere ripetute....
 		                        //
 		                        int index = XMLInterface.indexInListObject(ref XMLInterface.listObjectsCamera,
-		                            temp.Name.ToString(), temp.FQID.ObjectId.ToString(),
-		                            siteItemCamera.Name.ToString(), cameraIndex);
+		                            camera.Name.ToString(), camera.FQID.ObjectId.ToString(),
+		                            siteItemRecordingServer.Name.ToString(), cameraIndex);
 		                        //
 		                        if (index == -1)
 		                        {
@@ -152,10 +152,10 @@ namespace LANSAVEX
 
 		                            XMLInterface.listObjectsCamera.Add(new ObjectClass(
 		                                ID,
-		                                temp.Name.ToString(),
-		                                LANSAVEX_getTypeFromSDKKind(temp.FQID.Kind),
-		                                temp.FQID.ObjectId.ToString(),
-		                                siteItemCamera.Name.ToString(),
+		                                camera.Name.ToString(),
+		                                LANSAVEX_getTypeFromSDKKind(camera.FQID.Kind),
+		                                camera.FQID.ObjectId.ToString(),
+		                                siteItemRecordingServer.Name.ToString(),
 		                                cameraIndex));
 
 		                            // The list is saved after each camera it gains, so cameras
@@ -238,13 +238,13 @@ namespace LANSAVEX
             LANSAVEX_GUI_toolStripStatusLabel_CamerasConnected.Text = (lansavex_ConfigurationEX.numberCamerasConnected).ToString();
 
 
-			// siteItemCamera holds the last server visited whatever idServerRecord is; it stays
+			// siteItemRecordingServer holds the last server visited whatever idServerRecord is; it stays
 			// null only when the site has no server children, and then the camera summary is not
 			// written.
-			if (siteItemCamera != null)
+			if (siteItemRecordingServer != null)
 			{
 
-				LANSAVEX_SaveLogCameraInfoInFile(siteItemCamera.FQID);
+				LANSAVEX_SaveLogCameraInfoInFile(siteItemRecordingServer.FQID);
 
 			}
 
@@ -492,10 +492,10 @@ namespace LANSAVEX
 
 
 
-				    foreach (Item temp in _lansavex_listCameras)
+				    foreach (Item camera in _lansavex_listCameras)
                     {
 
-						string GUIDSDK = temp.FQID.ObjectId.ToString();
+						string GUIDSDK = camera.FQID.ObjectId.ToString();
 
 
 
@@ -509,7 +509,7 @@ namespace LANSAVEX
 							if (GUIDSDK == GUIDaXML)
                             {
 
-							    LOGfileStreamer.WriteLine(indexSDKList + " ; " + temp.Name + " ; {" + temp.FQID.ObjectId + "}");
+							    LOGfileStreamer.WriteLine(indexSDKList + " ; " + camera.Name + " ; {" + camera.FQID.ObjectId + "}");
                                 break;
 							}
 						}
@@ -846,16 +846,16 @@ namespace LANSAVEX
 	                LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus.Text = (_STATUS_BAR_CONNECTED + " [" + _LoginSucceeded + "]");
 
 
-	                VideoOS.Platform.Item myItem = VideoOS.Platform.Configuration.Instance.GetItem(EnvironmentManager.Instance.CurrentSite);
-	                List<VideoOS.Platform.Item> LIST = myItem.GetChildren();
+	                VideoOS.Platform.Item siteItem = VideoOS.Platform.Configuration.Instance.GetItem(EnvironmentManager.Instance.CurrentSite);
+	                List<VideoOS.Platform.Item> siteChildren = siteItem.GetChildren();
 
-	                foreach (VideoOS.Platform.Item temp in LIST)
+	                foreach (VideoOS.Platform.Item server in siteChildren)
 	                {
 
-	                    if (temp.FQID.Kind == VideoOS.Platform.Kind.Server)
+	                    if (server.FQID.Kind == VideoOS.Platform.Kind.Server)
 	                    {
 
-	                        siteItemGatewayLoaded = temp;
+	                        siteItemGatewayLoaded = server;
 
 	                        lansavex_ConfigurationEX.listGatewayConnected.Add(siteItemGatewayLoaded);
 

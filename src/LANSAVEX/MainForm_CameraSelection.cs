@@ -205,21 +205,21 @@ namespace LANSAVEX
                     if (lansavex_ConfigurationEX.numberCamerasConnected == 0)
                     {
                         int _segundos = 0;
-                        FormLoading _formi = new FormLoading();
+                        FormLoading _formLoading = new FormLoading();
                         while (!_check)
                         {
                             if (_segundos == 2)
                             {
-                                _formi.timer1.Interval = 10000;
-                                _formi.Show();
+                                _formLoading.timer1.Interval = 10000;
+                                _formLoading.Show();
                             }
 
                             if (LANSAVEX_getNumberCameras() == 0)
                             {
                                 if (_segundos > 10)
                                 {
-                                    _formi.Close();
-                                    _formi.Dispose();
+                                    _formLoading.Close();
+                                    _formLoading.Dispose();
                                     System.Windows.Forms.MessageBox.Show(_NoCameraFound, _ConnectionError);
                                     System.Environment.Exit(0);
                                 }
@@ -229,8 +229,8 @@ namespace LANSAVEX
                                 _check = true;
                             _segundos++;
                         }
-                        _formi.Close();
-                        _formi.Dispose();
+                        _formLoading.Close();
+                        _formLoading.Dispose();
                     }
 
                     if (_check || lansavex_ConfigurationEX.numberCamerasConnected > 0)
@@ -246,9 +246,9 @@ namespace LANSAVEX
                         {
                             this._selectItem1 = this._lansavex_listCameras[numeroCamera];
 
-                            VideoOS.Platform.Client.ImageViewerControl _a = _imageViewerControl1;
-                            VideoOS.Platform.Client.AudioPlayerControl _c = _audioPlayerControl1;
-                            System.Windows.Forms.Panel _b = LANSAVEX_GUI_panel1;
+                            VideoOS.Platform.Client.ImageViewerControl _imageViewerControl = _imageViewerControl1;
+                            VideoOS.Platform.Client.AudioPlayerControl _audioPlayerControl = _audioPlayerControl1;
+                            System.Windows.Forms.Panel LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel1;
 
                             try
                             {
@@ -262,9 +262,9 @@ namespace LANSAVEX
                                             _imageViewerControl1 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl1.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_1_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel1;
-                                            _a = _imageViewerControl1;
-                                            _c = _audioPlayerControl1;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel1;
+                                            _imageViewerControl = _imageViewerControl1;
+                                            _audioPlayerControl = _audioPlayerControl1;
                                         }
                                         break;
                                     case 2:
@@ -274,9 +274,9 @@ namespace LANSAVEX
                                             _imageViewerControl2 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl2.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl2.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_2_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel2;
-                                            _a = _imageViewerControl2;
-                                            _c = _audioPlayerControl2;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel2;
+                                            _imageViewerControl = _imageViewerControl2;
+                                            _audioPlayerControl = _audioPlayerControl2;
                                         }
                                         break;
                                     case 3:
@@ -286,9 +286,9 @@ namespace LANSAVEX
                                             _imageViewerControl3 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl3.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl3.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_3_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel3;
-                                            _a = _imageViewerControl3;
-                                            _c = _audioPlayerControl3;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel3;
+                                            _imageViewerControl = _imageViewerControl3;
+                                            _audioPlayerControl = _audioPlayerControl3;
                                         }
                                         break;
 
@@ -299,9 +299,9 @@ namespace LANSAVEX
                                             _imageViewerControl4 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl4.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl4.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_4_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel4;
-                                            _a = _imageViewerControl4;
-                                            _c = _audioPlayerControl4;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel4;
+                                            _imageViewerControl = _imageViewerControl4;
+                                            _audioPlayerControl = _audioPlayerControl4;
                                         }
                                         break;
                                     case 5:
@@ -311,9 +311,9 @@ namespace LANSAVEX
                                             _imageViewerControl5 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl5.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl5.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_5_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel5;
-                                            _a = _imageViewerControl5;
-                                            _c = _audioPlayerControl5;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel5;
+                                            _imageViewerControl = _imageViewerControl5;
+                                            _audioPlayerControl = _audioPlayerControl5;
                                         }
                                         break;
                                     case 6:
@@ -323,9 +323,9 @@ namespace LANSAVEX
                                             _imageViewerControl6 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl6.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl6.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_6_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel6;
-                                            _a = _imageViewerControl6;
-                                            _c = _audioPlayerControl6;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel6;
+                                            _imageViewerControl = _imageViewerControl6;
+                                            _audioPlayerControl = _audioPlayerControl6;
                                         }
                                         break;
                                     case 7:
@@ -335,9 +335,9 @@ namespace LANSAVEX
                                             _imageViewerControl7 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl7.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl7.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_7_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel7;
-                                            _a = _imageViewerControl7;
-                                            _c = _audioPlayerControl7;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel7;
+                                            _imageViewerControl = _imageViewerControl7;
+                                            _audioPlayerControl = _audioPlayerControl7;
                                         }
                                         break;
 
@@ -348,9 +348,9 @@ namespace LANSAVEX
                                             _imageViewerControl8 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl8.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl8.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_8_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel8;
-                                            _a = _imageViewerControl8;
-                                            _c = _audioPlayerControl8;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel8;
+                                            _imageViewerControl = _imageViewerControl8;
+                                            _audioPlayerControl = _audioPlayerControl8;
                                         }
                                         break;
                                     case 9:
@@ -360,9 +360,9 @@ namespace LANSAVEX
                                             _imageViewerControl9 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl9.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl9.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_9_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel9;
-                                            _a = _imageViewerControl9;
-                                            _c = _audioPlayerControl9;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel9;
+                                            _imageViewerControl = _imageViewerControl9;
+                                            _audioPlayerControl = _audioPlayerControl9;
                                         }
                                         break;
                                     case 10:
@@ -372,9 +372,9 @@ namespace LANSAVEX
                                             _imageViewerControl10 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl10.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl10.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_10_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel10;
-                                            _a = _imageViewerControl10;
-                                            _c = _audioPlayerControl10;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel10;
+                                            _imageViewerControl = _imageViewerControl10;
+                                            _audioPlayerControl = _audioPlayerControl10;
                                         }
                                         break;
                                     case 11:
@@ -384,9 +384,9 @@ namespace LANSAVEX
                                             _imageViewerControl11 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl11.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl11.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_11_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel11;
-                                            _a = _imageViewerControl11;
-                                            _c = _audioPlayerControl11;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel11;
+                                            _imageViewerControl = _imageViewerControl11;
+                                            _audioPlayerControl = _audioPlayerControl11;
                                         }
                                         break;
 
@@ -397,9 +397,9 @@ namespace LANSAVEX
                                             _imageViewerControl12 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl12.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl12.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_12_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel12;
-                                            _a = _imageViewerControl12;
-                                            _c = _audioPlayerControl12;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel12;
+                                            _imageViewerControl = _imageViewerControl12;
+                                            _audioPlayerControl = _audioPlayerControl12;
                                         }
                                         break;
                                     case 13:
@@ -409,9 +409,9 @@ namespace LANSAVEX
                                             _imageViewerControl13 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl13.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl13.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_13_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel13;
-                                            _a = _imageViewerControl13;
-                                            _c = _audioPlayerControl13;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel13;
+                                            _imageViewerControl = _imageViewerControl13;
+                                            _audioPlayerControl = _audioPlayerControl13;
                                         }
                                         break;
                                     case 14:
@@ -421,9 +421,9 @@ namespace LANSAVEX
                                             _imageViewerControl14 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl14.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl14.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_14_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel14;
-                                            _a = _imageViewerControl14;
-                                            _c = _audioPlayerControl14;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel14;
+                                            _imageViewerControl = _imageViewerControl14;
+                                            _audioPlayerControl = _audioPlayerControl14;
                                         }
                                         break;
 
@@ -434,9 +434,9 @@ namespace LANSAVEX
                                             _imageViewerControl15 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl15.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl15.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_15_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel15;
-                                            _a = _imageViewerControl15;
-                                            _c = _audioPlayerControl15;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel15;
+                                            _imageViewerControl = _imageViewerControl15;
+                                            _audioPlayerControl = _audioPlayerControl15;
                                         }
                                         break;
                                     case 16:
@@ -446,28 +446,28 @@ namespace LANSAVEX
                                             _imageViewerControl16 = VideoOS.Platform.ClientControl.Instance.GenerateImageViewerControl();
                                             _imageViewerControl16.Dock = System.Windows.Forms.DockStyle.Fill;
                                             _imageViewerControl16.ClickEvent += new EventHandler(LANSAVEX_Event_imageViewerControl_16_ClickEvent);
-                                            _b = LANSAVEX_GUI_panel16;
-                                            _a = _imageViewerControl16;
-                                            _c = _audioPlayerControl16;
+                                            LANSAVEX_GUI_Panel = LANSAVEX_GUI_panel16;
+                                            _imageViewerControl = _imageViewerControl16;
+                                            _audioPlayerControl = _audioPlayerControl16;
                                         }
                                         break;
                                     default:
                                         break;
                                 }
-                                _b.Controls.Clear();
-                                _b.Controls.Add(_a);
-                                this.LANSAVEX_getMicrophone(_selectItem1, _c, _b);
-                                _a.EnableVisibleHeader = this.checkBoxHeader.Checked;
-                                _a.EnableMousePtzEmbeddedHandler = true;
-                                _a.CameraFQID = _selectItem1.FQID;
-                                _a.Initialize();
-                                _a.Connect();
-                                _a.Selected = true;
+                                LANSAVEX_GUI_Panel.Controls.Clear();
+                                LANSAVEX_GUI_Panel.Controls.Add(_imageViewerControl);
+                                this.LANSAVEX_getMicrophone(_selectItem1, _audioPlayerControl, LANSAVEX_GUI_Panel);
+                                _imageViewerControl.EnableVisibleHeader = this.checkBoxHeader.Checked;
+                                _imageViewerControl.EnableMousePtzEmbeddedHandler = true;
+                                _imageViewerControl.CameraFQID = _selectItem1.FQID;
+                                _imageViewerControl.Initialize();
+                                _imageViewerControl.Connect();
+                                _imageViewerControl.Selected = true;
 
-                                setViewerSelected(_a);
-                                _a.EnableDigitalZoom = this.checkBoxDigitalZoom.Checked;
+                                setViewerSelected(_imageViewerControl);
+                                _imageViewerControl.EnableDigitalZoom = this.checkBoxDigitalZoom.Checked;
 
-                                LANSAVEX_setQualityVideo(_a);
+                                LANSAVEX_setQualityVideo(_imageViewerControl);
 
                                 if (lansavex_DataConnection.PreviousSec > 0)
                                 {

@@ -546,12 +546,12 @@ namespace LANSAVEX
         {
             if (XMLReader.AttributeCount > 0)
             {
-                int strID = 0;
+                int iID = 0;
                 string strDescription = "";
                 string strObjectID = "";
                 string strObjectType = "";
                 string strRecordingServer = "";
-                int strIndexSDKList = 0;
+                int iIndexSDKList = 0;
 
                 while (XMLReader.MoveToNextAttribute())
                     switch (XMLReader.Name)
@@ -559,9 +559,9 @@ namespace LANSAVEX
                         case "ID":
                             try
                             {
-                                strID = Convert.ToInt32(XMLReader.Value);
+                                iID = Convert.ToInt32(XMLReader.Value);
                             }
-                            catch (Exception) { strID = 0; }
+                            catch (Exception) { iID = 0; }
                             m_countFieldReaded++;
                             break;
 
@@ -605,14 +605,14 @@ namespace LANSAVEX
                         case "IndexSDKList":
                             try
                             {
-                                strIndexSDKList = -1;
+                                iIndexSDKList = -1;
                             }
-                            catch (Exception) { strIndexSDKList = 0; }
+                            catch (Exception) { iIndexSDKList = 0; }
                             m_countFieldReaded++;
 
                             break;
                     }
-                listObjects.Add(new ObjectClass(strID, strDescription, strObjectType, strObjectID, strRecordingServer, strIndexSDKList));
+                listObjects.Add(new ObjectClass(iID, strDescription, strObjectType, strObjectID, strRecordingServer, iIndexSDKList));
             }
         }// end LoadObject(ref List<CameraClass> listObjects, ref XmlReader XMLReader)
 
