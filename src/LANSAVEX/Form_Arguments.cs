@@ -19,11 +19,11 @@ namespace LANSAVEX
 
             // The keys must equal the language names stored in the settings file. An unknown name
             // gives null, and assigning null to CurrentUICulture throws.
-            LangHash.Add("English".ToString(), new CultureInfo("en"));
-            LangHash.Add("Italian".ToString(), new CultureInfo("it"));
-            LangHash.Add("French".ToString(), new CultureInfo("fr"));
-            LangHash.Add("Spanish".ToString(), new CultureInfo("es"));
-            LangHash.Add("Portuguese".ToString(), new CultureInfo("pt"));
+            LangHash.Add("English", new CultureInfo("en"));
+            LangHash.Add("Italian", new CultureInfo("it"));
+            LangHash.Add("French", new CultureInfo("fr"));
+            LangHash.Add("Spanish", new CultureInfo("es"));
+            LangHash.Add("Portuguese", new CultureInfo("pt"));
 
             XMLInterface.loadXML();
             Thread.CurrentThread.CurrentUICulture = (CultureInfo)LangHash[XMLInterface.objSettings.strLanguage];

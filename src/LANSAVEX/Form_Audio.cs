@@ -24,11 +24,11 @@ namespace LANSAVEX
 
             // Keys must match the saved language names, or the culture assignment below throws on
             // null.
-            LangHash.Add("English".ToString(), new CultureInfo("en"));
-            LangHash.Add("Italian".ToString(), new CultureInfo("it"));
-            LangHash.Add("French".ToString(), new CultureInfo("fr"));
-            LangHash.Add("Spanish".ToString(), new CultureInfo("es"));
-            LangHash.Add("Portuguese".ToString(), new CultureInfo("pt"));
+            LangHash.Add("English", new CultureInfo("en"));
+            LangHash.Add("Italian", new CultureInfo("it"));
+            LangHash.Add("French", new CultureInfo("fr"));
+            LangHash.Add("Spanish", new CultureInfo("es"));
+            LangHash.Add("Portuguese", new CultureInfo("pt"));
 
             XMLInterface.loadXML();
             Thread.CurrentThread.CurrentUICulture = (CultureInfo)LangHash[XMLInterface.objSettings.strLanguage];

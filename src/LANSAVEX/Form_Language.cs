@@ -21,11 +21,11 @@ namespace LANSAVEX
 
             // Keys must equal the combo box item texts, since the selected item text is saved as
             // the language name and looked up here.
-            LangHash.Add("English".ToString(), new CultureInfo("en"));
-            LangHash.Add("Italian".ToString(), new CultureInfo("it"));
-            LangHash.Add("French".ToString(), new CultureInfo("fr"));
-            LangHash.Add("Spanish".ToString(), new CultureInfo("es"));
-            LangHash.Add("Portuguese".ToString(), new CultureInfo("pt"));            
+            LangHash.Add("English", new CultureInfo("en"));
+            LangHash.Add("Italian", new CultureInfo("it"));
+            LangHash.Add("French", new CultureInfo("fr"));
+            LangHash.Add("Spanish", new CultureInfo("es"));
+            LangHash.Add("Portuguese", new CultureInfo("pt"));            
 
             XMLInterface.loadXML();
             GUI_ComboBox_Language.Text = XMLInterface.objSettings.strLanguage;

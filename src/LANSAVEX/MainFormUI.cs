@@ -122,8 +122,8 @@ namespace LANSAVEX
 		                        // come vuole....gruppacci multipli compresi o camere ripetute....
 		                        //
 		                        int index = XMLInterface.indexInListObject(ref XMLInterface.listObjectsCamera,
-		                            camera.Name.ToString(), camera.FQID.ObjectId.ToString(),
-		                            siteItemRecordingServer.Name.ToString(), cameraIndex);
+		                            camera.Name, camera.FQID.ObjectId.ToString(),
+		                            siteItemRecordingServer.Name, cameraIndex);
 		                        //
 		                        if (index == -1)
 		                        {
@@ -152,10 +152,10 @@ namespace LANSAVEX
 
 		                            XMLInterface.listObjectsCamera.Add(new ObjectClass(
 		                                ID,
-		                                camera.Name.ToString(),
+		                                camera.Name,
 		                                LANSAVEX_getTypeFromSDKKind(camera.FQID.Kind),
 		                                camera.FQID.ObjectId.ToString(),
-		                                siteItemRecordingServer.Name.ToString(),
+		                                siteItemRecordingServer.Name,
 		                                cameraIndex));
 
 		                            // The list is saved after each camera it gains, so cameras
@@ -651,12 +651,7 @@ namespace LANSAVEX
 			if(m_isListenerSocket || lansavex_DataConnection.isKill)
 			{
 			
-                string EXIT = _EXIT;
-                string QUESTION = _QUESTION;
-
-
-			
-				if (System.Windows.Forms.MessageBox.Show(EXIT, QUESTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+				if (System.Windows.Forms.MessageBox.Show(_EXIT, _QUESTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
 											      == System.Windows.Forms.DialogResult.Yes)
 				{
 

@@ -264,10 +264,10 @@ namespace LANSAVEX
                 // The stored strings are parsed with Convert.ToInt16. A null string gives 0,
                 // non-numeric text throws FormatException, and values outside -32768 to 32767
                 // throw OverflowException.
-                Drawing.Point formLocation = new Drawing.Point((int)Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterLeft), (int)Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterTop));
+                Drawing.Point formLocation = new Drawing.Point(Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterLeft), Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterTop));
                 itemPicker1.Location = formLocation;
-                itemPicker1.Width = (int)Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterWidh);
-                itemPicker1.Height = (int)Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterHeight);
+                itemPicker1.Width = Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterWidh);
+                itemPicker1.Height = Convert.ToInt16(XMLInterface.objSettings.strCameraSelecterHeight);
                 itemPicker1.WindowState = FormWindowState.Normal;
             }
             else

@@ -92,11 +92,11 @@ namespace ProductActivation
                        
             InitializeComponent();
            
-            LangHash.Add("English".ToString(), new System.Globalization.CultureInfo("en"));
-            LangHash.Add("Italian".ToString(), new System.Globalization.CultureInfo("it"));
-            LangHash.Add("French".ToString(), new System.Globalization.CultureInfo("fr"));
-            LangHash.Add("Spanish".ToString(), new System.Globalization.CultureInfo("es"));
-            LangHash.Add("Portuguese".ToString(), new System.Globalization.CultureInfo("pt"));
+            LangHash.Add("English", new System.Globalization.CultureInfo("en"));
+            LangHash.Add("Italian", new System.Globalization.CultureInfo("it"));
+            LangHash.Add("French", new System.Globalization.CultureInfo("fr"));
+            LangHash.Add("Spanish", new System.Globalization.CultureInfo("es"));
+            LangHash.Add("Portuguese", new System.Globalization.CultureInfo("pt"));
             
             // Settings must be loaded before the culture is set, because the language name comes
             // from them. The culture must be set before SetText, because ResourceManager picks the

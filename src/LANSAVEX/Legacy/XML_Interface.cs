@@ -186,11 +186,8 @@ namespace LANSAVEX.Legacy
             // if not create it using value of arg. 
             if (out_strGatewayExistInXMLfile(strIPgateway) == false)
             {
-                XML_Interface XML = this;
-                double _IPport = portSocket;
-                string _IPgateway = strIPgateway;
-                XML.setNewGatewayAllQXMLElement(_IPgateway, (int)_IPport, user, password);
-                XML.setAllXMLelement(_IPgateway, true, false, true, 0, 0, "English", 0, 0, 0, 0, true);
+                setNewGatewayAllQXMLElement(strIPgateway, (int)portSocket, user, password);
+                setAllXMLelement(strIPgateway, true, false, true, 0, 0, "English", 0, 0, 0, 0, true);
             }
             loadXML();
 
@@ -243,7 +240,7 @@ namespace LANSAVEX.Legacy
             SettingsSub = Settings.SelectSingleNode("ClickCamera");
             setXMLInnerText(SettingsSub, _clickInCamera.ToString());
             SettingsSub = Settings.SelectSingleNode("Language");
-            setXMLInnerText(SettingsSub, _language.ToString());
+            setXMLInnerText(SettingsSub, _language);
 
             SettingsSub = Settings.SelectSingleNode("Left");
             setXMLInnerText(SettingsSub, left.ToString());
@@ -301,7 +298,7 @@ namespace LANSAVEX.Legacy
             SettingsSub = Settings.SelectSingleNode("ClickCamera");
             setXMLInnerText(SettingsSub, _clickInCamera.ToString());
             SettingsSub = Settings.SelectSingleNode("Language");
-            setXMLInnerText(SettingsSub, _language.ToString());
+            setXMLInnerText(SettingsSub, _language);
 
             SettingsSub = Settings.SelectSingleNode("Left");
             setXMLInnerText(SettingsSub, left.ToString());
@@ -349,7 +346,7 @@ namespace LANSAVEX.Legacy
            int size = _xmlnode.Attributes.Count;
            for (int j = 0; j < size; j++)
            {
-               switch (_xmlnode.Attributes[j].Name.ToString())
+               switch (_xmlnode.Attributes[j].Name)
                {
                    
                    case "Gateway_ID":
@@ -448,7 +445,7 @@ namespace LANSAVEX.Legacy
                 objectsCamera _objectsCamera = new objectsCamera();
                 for (int j = 0; j < size; j++)
                 {
-                    switch (_xmlnode.ChildNodes[i].Attributes[j].Name.ToString())
+                    switch (_xmlnode.ChildNodes[i].Attributes[j].Name)
                     {
                         case "Object_ID":
                             _objectsCamera.ObjectID = _xmlnode.ChildNodes[i].Attributes[j].Value;
@@ -477,7 +474,7 @@ namespace LANSAVEX.Legacy
                 objectsMUX _objectsMUX = new objectsMUX();
                 for (int j = 0; j < size; j++)
                 {
-                    switch (_xmlnode.ChildNodes[i].Attributes[j].Name.ToString())
+                    switch (_xmlnode.ChildNodes[i].Attributes[j].Name)
                     {
                         case "visibleRadioButtonOnMainForm":
                             _objectsMUX.visibleRadioButtonOnMainForm = Convert.ToBoolean(_xmlnode.ChildNodes[i].Attributes[j].Value);

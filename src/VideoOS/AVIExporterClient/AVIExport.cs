@@ -79,56 +79,56 @@ namespace VideoOS.AVIExporterClient
         /// <summary>
         /// No error
         /// </summary>
-        NO_ERROR_OCCURRED = (int)0,
+        NO_ERROR_OCCURRED = 0,
         /// <summary>
         /// Unknown Error
         /// </summary>
-        UNKNOWN_ERROR = (int)10,
+        UNKNOWN_ERROR = 10,
 
         /// <summary>
         /// Export Cancelled
         /// </summary>
-        EXPORT_CANCELLED = (int)9,
+        EXPORT_CANCELLED = 9,
 
         /// <summary>
         /// Error occurred while adding audio to AVI encoder
         /// </summary>
-        ERROR_ADDING_AUDIO_TO_AVI_ENCODER = (int)8,
+        ERROR_ADDING_AUDIO_TO_AVI_ENCODER = 8,
 
         /// <summary>
         /// Error occurred while adding image to AVI encoder
         /// </summary>
-        ERROR_ADDING_IMAGE_TO_AVI_ENCODER = (int)7,
+        ERROR_ADDING_IMAGE_TO_AVI_ENCODER = 7,
 
         /// <summary>
         /// Error occurred while getting audio from stream
         /// </summary>
-        ERROR_GETTING_AUDIO_FROM_STREAM = (int)6,
+        ERROR_GETTING_AUDIO_FROM_STREAM = 6,
 
         /// <summary>
         /// Error occurred while getting next image from stream
         /// </summary>
-        ERROR_GETTING_NEXT_IMAGE_FROM_STREAM = (int)5,
+        ERROR_GETTING_NEXT_IMAGE_FROM_STREAM = 5,
 
         /// <summary>
         /// Error occurred while starting AVI encoder 
         /// </summary>
-        ERROR_STARTING_AVI_ENCODER = (int)4,
+        ERROR_STARTING_AVI_ENCODER = 4,
 
         /// <summary>
         /// Error occurred while initializing the export
         /// </summary>
-        ERROR_INITIALIZING_EXPORT = (int)3,
+        ERROR_INITIALIZING_EXPORT = 3,
 
         /// <summary>
         /// Error occurred while opening audio stream
         /// </summary>
-        ERROR_OPENING_AUDIO_STREAM = (int)2,
+        ERROR_OPENING_AUDIO_STREAM = 2,
 
         /// <summary>
         /// Error occurred while opening video stream
         /// </summary>
-        ERROR_OPENING_VIDEO_STREAM = (int)1,
+        ERROR_OPENING_VIDEO_STREAM = 1,
 	}
 
 
