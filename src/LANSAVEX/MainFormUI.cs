@@ -458,7 +458,7 @@ namespace LANSAVEX
 					// catch below swallows that, so no truncation happens and the append still
 					// runs.
 					int spazioOccupato = Convert.ToInt32(FileInfoProperty.Length);
-					int maxSpazioOccupato = 2048000;
+					int maxSpazioOccupato = Config._MAX_BYTE_LOG_FILE;
 
 					// FileMode.Create truncates the log once it passes 2048000 bytes and leaves
 					// just one line saying how large it was; a missing file throws in
@@ -591,7 +591,7 @@ namespace LANSAVEX
 					// Same size limit as in LANSAVEX_SaveLogCameraInfoInFile: above 2048000 bytes the
 					// file is recreated, and a failure here only skips the truncation.
 					int spazioOccupato = Convert.ToInt32(FileInfoProperty.Length);
-					int maxSpazioOccupato = 2048000;
+					int maxSpazioOccupato = Config._MAX_BYTE_LOG_FILE;
 
 					if(spazioOccupato > maxSpazioOccupato)
 					{
@@ -723,7 +723,7 @@ namespace LANSAVEX
 	        switch (lansavex_DataConnection.connectionType)
 	        {
 
-	            case 1:
+	            case (int)LANSAVEX_enum_ConnectionType.AD:
 
 	                user = lansavex_DataConnection.user;
 	                password = lansavex_DataConnection.password;
@@ -732,7 +732,7 @@ namespace LANSAVEX
 
 	                break;
 
-	            case 2:
+	            case (int)LANSAVEX_enum_ConnectionType.Basic:
 
 	                user = lansavex_DataConnection.user;
 	                password = lansavex_DataConnection.password;
@@ -741,7 +741,7 @@ namespace LANSAVEX
 
 	                break;
 
-	            case 3:
+	            case (int)LANSAVEX_enum_ConnectionType.Current:
 
 	                credWin = System.Net.CredentialCache.DefaultNetworkCredentials;
 
@@ -801,7 +801,7 @@ namespace LANSAVEX
 	            try
 	            {
 
-	                if (lansavex_DataConnection.connectionType == 2)
+	                if (lansavex_DataConnection.connectionType == (int)LANSAVEX_enum_ConnectionType.Basic)
 	                {
 
 	                    VideoOS.Platform.SDK.Environment.AddServer(u, credAuth, false);
@@ -937,7 +937,7 @@ namespace LANSAVEX
 		    lansavex_ConfigurationEX.listGatewayConnected.Clear();
 
 
-		    lansavex_ConfigurationEX.statusLANSAVEX = 0;
+		    lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_Disconnected;
 		    LANSAVEX_GUI_Status(lansavex_ConfigurationEX.statusLANSAVEX);
 
 
@@ -952,7 +952,7 @@ namespace LANSAVEX
 			{
 				Connected = true;
 
-				lansavex_ConfigurationEX.statusLANSAVEX = 1;
+				lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_Connected;
 
                 LANSAVEX_selectionCamera(1, 1);
 			}
@@ -965,7 +965,7 @@ namespace LANSAVEX
                 LANSAVEX_GUI_toolStripStatusLabel_CamerasConnected.Text = "-";
 
 
-				lansavex_ConfigurationEX.statusLANSAVEX = 0;
+				lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_Disconnected;
                     
 			}
 
@@ -991,7 +991,7 @@ namespace LANSAVEX
 		    lansavex_ConfigurationEX.listGatewayConnected.Clear();
 
 
-		    lansavex_ConfigurationEX.statusLANSAVEX = 2;
+		    lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_InConnection;
 		    LANSAVEX_GUI_Status(lansavex_ConfigurationEX.statusLANSAVEX);
 
 			loginDialogForm.ShowDialog();
@@ -1001,7 +1001,7 @@ namespace LANSAVEX
 			{
 				Connected = true;
 
-				lansavex_ConfigurationEX.statusLANSAVEX = 1;
+				lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_Connected;
 
 
 
@@ -1017,7 +1017,7 @@ namespace LANSAVEX
                 LANSAVEX_GUI_toolStripStatusLabel_CamerasConnected.Text = "-";
 
 
-				lansavex_ConfigurationEX.statusLANSAVEX = 0;
+				lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_Disconnected;
                     
 			}
 

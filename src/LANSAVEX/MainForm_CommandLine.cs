@@ -201,7 +201,7 @@ namespace LANSAVEX
                 if (!Connected)
                     return;
 
-                lansavex_ConfigurationEX.statusLANSAVEX = 1;
+                lansavex_ConfigurationEX.statusLANSAVEX = (int)LANSAVEX_enum_Status.Status_Connected;
                 LANSAVEX_getNumberCameras();
             }
             LANSAVEX_MUX_Alarmed_select();
@@ -209,7 +209,8 @@ namespace LANSAVEX
 
         private void LANSAVEX_GUI_Status(int status)
         {
-            LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus.Text = status == 1 ? _STATUS_BAR_CONNECTED : status == 2 ? _STATUS_BAR_INCONNECTION : _STATUS_BAR_DISCONNECTED;
+            LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus.Text = status == (int)LANSAVEX_enum_Status.Status_Connected ? _STATUS_BAR_CONNECTED
+                : status == (int)LANSAVEX_enum_Status.Status_InConnection ? _STATUS_BAR_INCONNECTION : _STATUS_BAR_DISCONNECTED;
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace LANSAVEX
 
             // This icon change happens even when no control was connected. The button then shows
             // the muted state whether or not anything was muted.
-            GUI_buttonAudio.ImageIndex = 1;
+            GUI_buttonAudio.ImageIndex = (int)LANSAVEX_enum_ImageVolume.mute;
         }
 
         /// <summary>
@@ -341,15 +341,15 @@ namespace LANSAVEX
             // status label is refreshed here so it also follows a language change.
             switch (lansavex_ConfigurationEX.statusLANSAVEX)
             {
-                case 1:
+                case (int)LANSAVEX_enum_Status.Status_Connected:
                     LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus.Text = _STATUS_BAR_CONNECTED;
                     break;
 
-                case 0:
+                case (int)LANSAVEX_enum_Status.Status_Disconnected:
                     LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus.Text = _STATUS_BAR_DISCONNECTED;
                     break;
 
-                case 2:
+                case (int)LANSAVEX_enum_Status.Status_InConnection:
                     LANSAVEX_GUI_toolStripStatusLabel_CurrentStatus.Text = _STATUS_BAR_INCONNECTION;
                     break;
 

@@ -96,11 +96,11 @@ namespace LANSAVEX
 
                     if (_audioSelected.Volume == 0 || _audioSelected.Mute == true)
                     {
-                        GUI_buttonAudio.ImageIndex = 1;
+                        GUI_buttonAudio.ImageIndex = (int)LANSAVEX_enum_ImageVolume.mute;
                     }
                     else
                     {
-                        GUI_buttonAudio.ImageIndex = 0;
+                        GUI_buttonAudio.ImageIndex = (int)LANSAVEX_enum_ImageVolume.volume;
 
                     }
                 }
@@ -192,7 +192,7 @@ namespace LANSAVEX
 
                         _audioSelected = _audioPlayerControl;
                         GUI_buttonAudio.Enabled = true;
-                        GUI_buttonAudio.ImageIndex = 1;
+                        GUI_buttonAudio.ImageIndex = (int)LANSAVEX_enum_ImageVolume.mute;
 
                     }
                     else

@@ -134,7 +134,7 @@ namespace LANSAVEX
                                                             objSettings.strLeft = reader.Value;
                                                         }
                                                         catch (Exception) {
-                                                            objSettings.strLeft = 0.ToString();
+                                                            objSettings.strLeft = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_LEFT;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -147,7 +147,7 @@ namespace LANSAVEX
                                                             objSettings.strTop = reader.Value;
                                                         }
                                                         catch (Exception) {
-                                                            objSettings.strTop = 0.ToString();
+                                                            objSettings.strTop = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_TOP;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -160,7 +160,7 @@ namespace LANSAVEX
                                                             objSettings.strRight = reader.Value;
                                                         }
                                                         catch (Exception) {
-                                                            objSettings.strRight = 650.ToString();
+                                                            objSettings.strRight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_RIGHT;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -173,7 +173,7 @@ namespace LANSAVEX
                                                             objSettings.strBottom = reader.Value;
                                                         }
                                                         catch (Exception) { 
-                                                            objSettings.strBottom = 650.ToString();
+                                                            objSettings.strBottom = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_BOTTOM;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -187,7 +187,7 @@ namespace LANSAVEX
                                                         }
                                                         catch (Exception)
                                                         {
-                                                            objSettings.strWidh = 650.ToString();
+                                                            objSettings.strWidh = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_WIDH;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -201,7 +201,7 @@ namespace LANSAVEX
                                                         }
                                                         catch (Exception)
                                                         {
-                                                            objSettings.strHeight = 650.ToString();
+                                                            objSettings.strHeight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_HEIGHT;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -224,7 +224,7 @@ namespace LANSAVEX
                                                             objSettings.strCameraSelecterLeft = reader.Value;
                                                         }
                                                         catch (Exception) {
-                                                            objSettings.strCameraSelecterLeft = 0.ToString();
+                                                            objSettings.strCameraSelecterLeft = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_LEFT;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -237,7 +237,7 @@ namespace LANSAVEX
                                                             objSettings.strCameraSelecterTop = reader.Value;
                                                         }
                                                         catch (Exception) {
-                                                            objSettings.strCameraSelecterTop = 0.ToString();
+                                                            objSettings.strCameraSelecterTop = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_TOP;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -250,7 +250,7 @@ namespace LANSAVEX
                                                             objSettings.strCameraSelecterRight = reader.Value;
                                                         }
                                                         catch (Exception) {
-                                                            objSettings.strCameraSelecterRight = 100.ToString();
+                                                            objSettings.strCameraSelecterRight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_RIGHT;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -263,7 +263,7 @@ namespace LANSAVEX
                                                             objSettings.strCameraSelecterBottom = reader.Value;
                                                         }
                                                         catch (Exception) { 
-                                                            objSettings.strCameraSelecterBottom = 100.ToString();
+                                                            objSettings.strCameraSelecterBottom = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_BOTTOM;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -277,7 +277,7 @@ namespace LANSAVEX
                                                         }
                                                         catch (Exception)
                                                         {
-                                                            objSettings.strCameraSelecterWidh = 100.ToString();
+                                                            objSettings.strCameraSelecterWidh = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_WIDH;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -291,7 +291,7 @@ namespace LANSAVEX
                                                         }
                                                         catch (Exception)
                                                         {
-                                                            objSettings.strCameraSelecterHeight = 100.ToString();
+                                                            objSettings.strCameraSelecterHeight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_HEIGHT;
 
                                                             isToOverwriteXML = true;
                                                         }
@@ -345,7 +345,7 @@ namespace LANSAVEX
                 return;
             }
 
-            if (m_countFieldReaded < 9)
+            if (m_countFieldReaded < Config._numberXMLElement)
                 isToOverwriteXML = true;
 
             reader.Close();

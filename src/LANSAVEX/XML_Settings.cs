@@ -35,19 +35,19 @@ namespace LANSAVEX
         /// </summary>
         public XML_Settings()
         {
-            strLeft = "0";
-            strTop = "0";
-            strRight = "650";
-            strBottom = "650";
-            strWidh = "650";
-            strHeight = "650";
+            strLeft = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_LEFT;
+            strTop = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_TOP;
+            strRight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_RIGHT;
+            strBottom = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_BOTTOM;
+            strWidh = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_WIDH;
+            strHeight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_HEIGHT;
 
-            strCameraSelecterLeft = "0";
-            strCameraSelecterTop = "0";
-            strCameraSelecterRight = "100";
-            strCameraSelecterBottom = "100";
-            strCameraSelecterWidh = "100";
-            strCameraSelecterHeight = "100";
+            strCameraSelecterLeft = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_LEFT;
+            strCameraSelecterTop = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_TOP;
+            strCameraSelecterRight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_RIGHT;
+            strCameraSelecterBottom = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_BOTTOM;
+            strCameraSelecterWidh = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_WIDH;
+            strCameraSelecterHeight = Config._TAG_XML_WINDOWS_LOCATION_DEFAULT_CHANGE_CAMERA_HEIGHT;
 
             strLanguage = "English";
         }
